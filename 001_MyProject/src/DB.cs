@@ -1713,7 +1713,7 @@ namespace DB
 			return val;
 		}
 
-		private static int CalcHeureEte(int annee)
+		public static int CalcHeureEte(int annee)
 		{
 			var val = default(int);
 			DateTime RefDate,myDate;

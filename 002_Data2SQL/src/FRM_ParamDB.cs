@@ -24,12 +24,12 @@ namespace Data2SQL
 
         // déclarations de constantes et de variables
         [DllImport("ODBC32.DLL", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        static extern short SQLDataSources(int henv, short fDirection,
+        static extern short SQLDataSources(IntPtr henv, short fDirection,
             [MarshalAs(UnmanagedType.VBByRefStr)]ref string szDSN, short cbDSNMax, ref short pcbDSN,
             [MarshalAs(UnmanagedType.VBByRefStr)]ref string szDescription, short cbDescriptionMax, ref short pcbDescription);
 
         [DllImport("ODBC32.DLL", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        static extern short SQLAllocEnv(ref int env);
+        static extern short SQLAllocEnv(ref IntPtr env);
 
 		#region Accéder aux proprietés
 
@@ -417,12 +417,12 @@ namespace Data2SQL
                 }
             }
 
-            DB.db.I_host = this.host.Text;
-            DB.db.I_port = this.Port.Text;
-            DB.db.I_user = this.user.Text;
+            DB.MeteoDatabase.I_host = this.host.Text;
+            DB.MeteoDatabase.I_port = this.Port.Text;
+            DB.MeteoDatabase.I_user = this.user.Text;
             try
             {
-                DB.db.I_drv = this.driver.SelectedItem.ToString();
+                DB.MeteoDatabase.I_drv = this.driver.SelectedItem.ToString();
             }
             catch (Exception ex3)
             {
@@ -430,13 +430,13 @@ namespace Data2SQL
                 Exception exception3 = ex3;
                 ProjectData.ClearProjectError();
             }
-            DB.db.I_pw = this.pw.Text;
-            DB.db.I_db = this.database.Text;
-            DB.db.I_table = this.table.Text;
-            DB.db.I_type_acces = this.RadioButton2.Checked;
+            DB.MeteoDatabase.I_pw = this.pw.Text;
+            DB.MeteoDatabase.I_db = this.database.Text;
+            DB.MeteoDatabase.I_table = this.table.Text;
+            DB.MeteoDatabase.I_type_acces = this.RadioButton2.Checked;
             try
             {
-                DB.db.I_DSN = this.ListDSN.SelectedItem.ToString();
+                DB.MeteoDatabase.I_DSN = this.ListDSN.SelectedItem.ToString();
             }
             catch (Exception ex4)
             {
@@ -466,15 +466,15 @@ namespace Data2SQL
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
 		private void Ecrit_Ini()
 		{
-			X_host = DB.db.I_host;
-			X_port = DB.db.I_port;
-			X_user = DB.db.I_user;
-			X_drv = DB.db.I_drv;
-			X_pw = DB.db.I_pw;
-			X_db = DB.db.I_db;
-			X_table = DB.db.I_table;
-			X_type_acces = DB.db.I_type_acces;
-			X_DSN = DB.db.I_DSN;
+			X_host = DB.MeteoDatabase.I_host;
+			X_port = DB.MeteoDatabase.I_port;
+			X_user = DB.MeteoDatabase.I_user;
+			X_drv = DB.MeteoDatabase.I_drv;
+			X_pw = DB.MeteoDatabase.I_pw;
+			X_db = DB.MeteoDatabase.I_db;
+			X_table = DB.MeteoDatabase.I_table;
+			X_type_acces = DB.MeteoDatabase.I_type_acces;
+			X_DSN = DB.MeteoDatabase.I_DSN;
 			FileSystem.FileOpen(1, Module1.METEO_DB, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
 			FileSystem.PrintLine(1, Module1.I_VERSION);
 			FileSystem.PrintLine(1, X_host);
@@ -553,7 +553,7 @@ namespace Data2SQL
         }
         void RadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            DB.db.I_type_acces = RadioButton2.Checked;
+            DB.MeteoDatabase.I_type_acces = RadioButton2.Checked;
             masque(RadioButton2.Checked);
         }
         
@@ -572,13 +572,13 @@ namespace Data2SQL
         }
         void driver_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DB.db.I_drv = driver.SelectedItem.ToString();
+            DB.MeteoDatabase.I_drv = driver.SelectedItem.ToString();
         }
         
         void ListDSN_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DB.db.I_DSN = ListDSN.SelectedItem.ToString();
-            DB.db.I_drv = ListDrvDSN[ListDSN.SelectedIndex];
+            DB.MeteoDatabase.I_DSN = ListDSN.SelectedItem.ToString();
+            DB.MeteoDatabase.I_drv = ListDrvDSN[ListDSN.SelectedIndex + 1];
         }
         
         void Annule_Click(object sender, EventArgs e)
@@ -592,12 +592,12 @@ namespace Data2SQL
             {
                 return result;
             }
-            else if (DB.db.Connexion_DB())
+            else if (DB.MeteoDatabase.Connexion_DB())
             {
-                if (DB.db.db.State == ConnectionState.Open)
+                if (DB.MeteoDatabase.Connection.State == ConnectionState.Open)
                 {
                     result = true;
-                    DB.db.DéConnexion_DB();
+                    DB.MeteoDatabase.DéConnexion_DB();
                 }
             }
             return result;
@@ -622,7 +622,7 @@ namespace Data2SQL
             try
             {
                 NTsrvMod.Shell_NotifyIcon(2, ref NTsrvMod.IconeT);
-                DB.db.DéConnexion_DB();
+                DB.MeteoDatabase.DéConnexion_DB();
             }
             catch (Exception exc)
             {
@@ -636,7 +636,7 @@ namespace Data2SQL
 		{
             short cbDscBuffer=0, cbDSNBuffer=0, ret=0;
 
-            int env = 0;
+            IntPtr env = IntPtr.Zero;
             string szDSN, szDsc;
 			int j = 0;
             if (SQLAllocEnv(ref env) != -1)

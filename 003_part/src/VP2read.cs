@@ -15,14 +15,14 @@ namespace VP2read
     
     public static UInt64 MaxTS=0;
     public static Double Rain_3H=0;
-    public static DB.db._DATARECORD[] DataRecord = new DB.db._DATARECORD[1];
+    public static DB.MeteoDatabase._DATARECORD[] DataRecord = new DB.MeteoDatabase._DATARECORD[1];
     public static Boolean running=false;
     public static String LastNomFich;
     public static UInt64 LastDBTstamp;
     public static String LastDBRecdate;
     public static String RepInit;
-    public static DB.db._DAILYSUMMARY1 DailySummary1 =new DB.db._DAILYSUMMARY1();
-    public static DB.db._DAILYSUMMARY2 DailySummary2 = new DB.db._DAILYSUMMARY2();
+    public static DB.MeteoDatabase._DAILYSUMMARY1 DailySummary1 =new DB.MeteoDatabase._DAILYSUMMARY1();
+    public static DB.MeteoDatabase._DAILYSUMMARY2 DailySummary2 = new DB.MeteoDatabase._DAILYSUMMARY2();
 
     private static FileStream F_S;
     private static BinaryReader binreader;
@@ -31,7 +31,7 @@ namespace VP2read
     private static UInt64 FirstTimestamp = 0;
     private static Int64[] DayTimestamp = new Int64[33];
     private static UInt16[] DayRecordsNr = new UInt16[33];
-    private static DB.db._DAYINDEX Dayindex = new DB.db._DAYINDEX();
+    private static DB.MeteoDatabase._DAYINDEX Dayindex = new DB.MeteoDatabase._DAYINDEX();
     
 private static String  I_table = "";
 private static String I_pw="";
@@ -74,7 +74,7 @@ private static String LastFileName;
                 short j = 1;
                 do
                 {
-                    DB.db.DoEv();
+                    DB.MeteoDatabase.DoEv();
                     try
                     {
                         F_S = System.IO.File.Open(fichier, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
@@ -177,7 +177,7 @@ private static String LastFileName;
         private static void Lit_Header()
         {
             String tempstr;
-            DB.db._HEADERBLOCK MyBlock = new DB.db._HEADERBLOCK();
+            DB.MeteoDatabase._HEADERBLOCK MyBlock = new DB.MeteoDatabase._HEADERBLOCK();
             if (Ouvre_histo(I_fichier) == false)
             {
                 return;
@@ -186,7 +186,7 @@ private static String LastFileName;
             binreader.BaseStream.Seek(Convert.ToInt64(0) , System.IO.SeekOrigin.Begin);
             MyBlock.idCode = new char[16];
             MyBlock.totalRecords = 0;
-            MyBlock.dayIndex = new DB.db._DAYINDEX[33];
+            MyBlock.dayIndex = new DB.MeteoDatabase._DAYINDEX[33];
             tempstr = ""; int kk = 0;
             do
             {
@@ -213,14 +213,14 @@ private static String LastFileName;
                 k = k + 1;
             }
             while (k <= 31);
-            DB.db.headerblock = MyBlock;
+            DB.MeteoDatabase.headerblock = MyBlock;
 
         }
         private static void lit_DailySummary1(int zz)
         {
-            DailySummary1 = new DB.db._DAILYSUMMARY1();
+            DailySummary1 = new DB.MeteoDatabase._DAILYSUMMARY1();
             DailySummary1.timeValues = new byte[29];
-            DailySummary2 = new DB.db._DAILYSUMMARY2();
+            DailySummary2 = new DB.MeteoDatabase._DAILYSUMMARY2();
             DailySummary2.timeValues = new byte[15];
             DailySummary2.dirBins = new byte[24];
             DailySummary2.Reserved2 = new byte[11];
@@ -232,18 +232,18 @@ private static String LastFileName;
                 {
                     DailySummary1.reserved = binreader.ReadByte();
                     DailySummary1.dataSpan = binreader.ReadInt16();
-                    DailySummary1.hiOutTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.lowOutTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.hiInTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.lowInTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.avgOutTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.avgInTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.hiChill = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.lowChill = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.hiDew = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.lowDew = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.avgChill = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.avgDew = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.hiOutTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.lowOutTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.hiInTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.lowInTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.avgOutTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.avgInTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.hiChill = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.lowChill = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.hiDew = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.lowDew = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.avgChill = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.avgDew = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
 
                     DailySummary1.hiOutHum =binreader.ReadInt16();
                     DailySummary1.lowOutHum = binreader.ReadInt16();
@@ -251,9 +251,9 @@ private static String LastFileName;
                     DailySummary1.lowInHum =binreader.ReadInt16();
                     DailySummary1.avgOutHum = binreader.ReadInt16();
 
-                    DailySummary1.hiBar= DB.db.Hg2hPa(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.lowBar = DB.db.Hg2hPa(System.Convert.ToSingle(binreader.ReadInt16()));
-                    DailySummary1.avgBar = DB.db.Hg2hPa(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.hiBar= DB.MeteoDatabase.InchHgToHectopascal(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.lowBar = DB.MeteoDatabase.InchHgToHectopascal(System.Convert.ToSingle(binreader.ReadInt16()));
+                    DailySummary1.avgBar = DB.MeteoDatabase.InchHgToHectopascal(System.Convert.ToSingle(binreader.ReadInt16()));
 
                     DailySummary1.hiSpeed = Convert.ToSingle(System.Math.Round((double)(binreader.ReadInt16()/ 16f), 1));
                     DailySummary1.avgSpeed = Convert.ToSingle(System.Math.Round((double)(binreader.ReadInt16() / 16f), 1));
@@ -262,8 +262,8 @@ private static String LastFileName;
                     DailySummary1.dirHiSpeed = binreader.ReadByte();
                     DailySummary1.hi10MinDir = binreader.ReadByte();
 
-                    DailySummary1.dailyRainTotal = Convert.ToSingle(DB.db.In2cm(System.Convert.ToSingle(binreader.ReadInt16())) / 1000.0);
-                    DailySummary1.hiRainRate = System.Convert.ToSingle(DB.db.In2cm(System.Convert.ToSingle(binreader.ReadInt16())) / 100.0);
+                    DailySummary1.dailyRainTotal = Convert.ToSingle(DB.MeteoDatabase.InchToCentimetre(System.Convert.ToSingle(binreader.ReadInt16())) / 1000.0);
+                    DailySummary1.hiRainRate = System.Convert.ToSingle(DB.MeteoDatabase.InchToCentimetre(System.Convert.ToSingle(binreader.ReadInt16())) / 100.0);
                     DailySummary1.dailyUVDose = binreader.ReadInt16();
                     DailySummary1.hiUV = binreader.ReadByte();
                     int i = 0;
@@ -275,7 +275,7 @@ private static String LastFileName;
 
                 }
                 else
-                    DB.db.log(I_fichier + " enregistrement erronné type attendu 2 *** " + Convert.ToString(DailySummary1.dataType )+ " jour "  + Convert.ToString(zz));
+                    DB.MeteoDatabase.log(I_fichier + " enregistrement erronné type attendu 2 *** " + Convert.ToString(DailySummary1.dataType )+ " jour "  + Convert.ToString(zz));
 
             }
             catch (System.Exception excep)
@@ -295,17 +295,17 @@ private static String LastFileName;
                     DailySummary2.dailySolarEnergy = binreader.ReadInt16();
                     DailySummary2.minSunlight = binreader.ReadInt16();
                     DailySummary2.dailyETTotal = Convert.ToInt16(Math.Round(((double)binreader.ReadInt16())/10d,0));
-                    DailySummary2.hiHeat = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.lowHeat = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.avgHeat = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.hiTHSW = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.lowTHSW = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.hiTHW = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.lowTHW = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.integratedHeatDD65 = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.hiWetBulb = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.lowWetBulb = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
-                    DailySummary2.avgWetBulb = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.hiHeat = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.lowHeat = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.avgHeat = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.hiTHSW = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.lowTHSW = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.hiTHW = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.lowTHW = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.integratedHeatDD65 = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.hiWetBulb = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.lowWetBulb = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.avgWetBulb = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
 
                     int j = 0;
                     do
@@ -324,7 +324,7 @@ private static String LastFileName;
                         while (k <= 14);
                     }
 
-                    DailySummary2.integratedCoolDD65 = DB.db.F2C(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
+                    DailySummary2.integratedCoolDD65 = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(System.Convert.ToInt16(binreader.ReadInt16())));
                     {
                         int k = 0;
                         do
@@ -336,14 +336,14 @@ private static String LastFileName;
                     }
                 }
                 else
-                { DB.db.log(I_fichier + " enregistrement erronné type attendu 3 *** "+ Convert.ToString(DailySummary2.dataType)+" N° enregistrement  jour " + Convert.ToString(zz));}
+                { DB.MeteoDatabase.log(I_fichier + " enregistrement erronné type attendu 3 *** "+ Convert.ToString(DailySummary2.dataType)+" N° enregistrement  jour " + Convert.ToString(zz));}
             }
             catch (System.Exception excep)
             { 
             }
 
-            DB.db.dailysummary1 = DailySummary1;
-            DB.db.dailysummary2 = DailySummary2;
+            DB.MeteoDatabase.dailysummary1 = DailySummary1;
+            DB.MeteoDatabase.dailysummary2 = DailySummary2;
         }
         private static void lit_DATARECORD(int nbDataRec, int zz)
         {
@@ -354,7 +354,7 @@ private static String LastFileName;
                 int loopTo = nbDataRec - 2;
                 for (k = 1; k <= loopTo; k++)
                 {
-                    DataRecord = (DB.db._DATARECORD[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(DataRecord, new DB.db._DATARECORD[k + 1]);
+                    DataRecord = (DB.MeteoDatabase._DATARECORD[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(DataRecord, new DB.MeteoDatabase._DATARECORD[k + 1]);
                     DataRecord[k].leafTemp = new Byte[4];
 
                     DataRecord[k].newSensors = new short[6];
@@ -373,10 +373,10 @@ private static String LastFileName;
                             DataRecord[k].iconFlags = binreader.ReadByte();
                             DataRecord[k].moreFlags = binreader.ReadByte();
                             packedtime = System.Convert.ToUInt16(binreader.ReadInt16());
-                            DataRecord[k].outsideTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                            DataRecord[k].hiOutsideTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                            DataRecord[k].lowOutsideTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
-                            DataRecord[k].insideTemp = DB.db.F2C(System.Convert.ToSingle(binreader.ReadInt16()));
+                            DataRecord[k].outsideTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                            DataRecord[k].hiOutsideTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                            DataRecord[k].lowOutsideTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
+                            DataRecord[k].insideTemp = DB.MeteoDatabase.FahrenheitToCelsius(System.Convert.ToSingle(binreader.ReadInt16()));
                             DataRecord[k].barometer = binreader.ReadInt16();
                             DataRecord[k].outsideHum = binreader.ReadInt16();
                             DataRecord[k].insideHum = binreader.ReadInt16();
@@ -410,7 +410,7 @@ private static String LastFileName;
 
                             DataRecord[k].forecast = binreader.ReadByte();
                             val = binreader.ReadByte() / 10f;
-                            DataRecord[k].ET = DB.db.In2cm(val);
+                            DataRecord[k].ET = DB.MeteoDatabase.InchToCentimetre(val);
                             i = 0;
                             do
                             {
@@ -450,7 +450,7 @@ private static String LastFileName;
                         }
                         else
                         {
-                            DB.db.log(I_fichier + " enregistrement erronné type attendu 1 " + Convert.ToString(DataRecord[k].dataType) + " N° enregistrement " + Convert.ToString(k) + " jour " + Convert.ToString(zz));
+                            DB.MeteoDatabase.log(I_fichier + " enregistrement erronné type attendu 1 " + Convert.ToString(DataRecord[k].dataType) + " N° enregistrement " + Convert.ToString(k) + " jour " + Convert.ToString(zz));
                         }
 
                     }
@@ -468,7 +468,7 @@ private static String LastFileName;
                     else
                         return;
 
-                    DB.db.DoEv();
+                    DB.MeteoDatabase.DoEv();
 
                 }
             }
@@ -482,19 +482,19 @@ private static String LastFileName;
 
             try
             {
-                DataRecord[zy].packedTime = Convert.ToUInt64(packedtime *60 + DB.db.headerblock.dayIndex[zz].TstampJour);
+                DataRecord[zy].packedTime = Convert.ToUInt64(packedtime *60 + DB.MeteoDatabase.headerblock.dayIndex[zz].TstampJour);
                 DataRecord[zy].packedTime = alignUTC(DataRecord[zy].packedTime);
                 if (LastDBTstamp >= DataRecord[zy].packedTime)
                 {
                     return;
                 }
-                DB.db.DataRecordLive = DataRecord[zy].packedTime;
+                DB.MeteoDatabase.DataRecordLive = DataRecord[zy].packedTime;
                
                 DataRecord[zy].recdate = Microsoft.VisualBasic.CompilerServices.Conversions.ToULong(Ts2Dat(ref DataRecord[zy].packedTime));
                 DataRecord[zy].recdateTZ = Microsoft.VisualBasic.CompilerServices.Conversions.ToULong( Ts2DatTZ(ref DataRecord[zy].packedTime));
                 DataRecord[zy].moonphase = 0;
         
-                DataRecord[zy].barometer = Pabs(DB.db.Hg2hPa(DataRecord[zy].barometer), DB.db.Altitude);
+                DataRecord[zy].barometer = Pabs(DB.MeteoDatabase.InchHgToHectopascal(DataRecord[zy].barometer), DB.MeteoDatabase.Altitude);
                
                 DataRecord[zy].outsideHum =System.Convert.ToInt16(( System.Math.Round(DataRecord[zy].outsideHum / 10.0d)));
                 DataRecord[zy].insideHum =System.Convert.ToInt16(( System.Math.Round(DataRecord[zy].insideHum / 10.0d)));
@@ -505,7 +505,7 @@ private static String LastFileName;
                 {
                     case short j when 24576 <= j:
                         pluie2 = 0.1f ;
-                        DataRecord[zy].rain = (pluie - 24572) * pluie2;
+                        DataRecord[zy].rain = (pluie - 24576) * pluie2;
                         break;
                     case short j when 12288 <= j:
                         pluie2 = 1f;
@@ -548,7 +548,7 @@ private static String LastFileName;
                 DataRecord[zy].leaf3Wetness = DataRecord[zy].leafWetness[2];
                 DataRecord[zy].soil4temperature = DataRecord[zy].soilTemp[3];
                 DataRecord[zy].soil4moisture = DataRecord[zy].soilMoisture[3];
-                mytest = DB.db.Last_DB_DATA();
+                mytest = DB.MeteoDatabase.Last_DB_DATA();
 
                 WindFlecheNr = winddirection;
                 switch (WindFlecheNr)
@@ -557,7 +557,7 @@ private static String LastFileName;
                         DataRecord[zy].windDirection = System.Convert.ToInt16((System.Math.Round(winddirection * 22.5)));
                         break;
                     case short j when (WindFlecheNr == 255):
-                        DataRecord[zy].windDirection = System.Convert.ToInt16((System.Math.Round((double)(DB.db.owindrun.winddir))));
+                        DataRecord[zy].windDirection = System.Convert.ToInt16((System.Math.Round((double)(DB.MeteoDatabase.owindrun.winddir))));
                         break;
                     default:
                         DataRecord[zy].windDirection = DataRecord[zy].windDirection ;
@@ -570,14 +570,14 @@ private static String LastFileName;
                 DataRecord[zy].soil3temperature = (float)System.Math.Round((DataRecord[zy].soil3temperature - 32) / 1.8, 1);
                 DataRecord[zy].soil4temperature = (float)System.Math.Round((DataRecord[zy].soil4temperature - 32) / 1.8, 1);
 
-                DB.db.DataRecord = DataRecord[zy];
-                DB.db.Calcul_standards();
-                if (DataRecord[zy].packedTime > DB.db.TstampInit)
+                DB.MeteoDatabase.DataRecord = DataRecord[zy];
+                DB.MeteoDatabase.Calcul_standards();
+                if (DataRecord[zy].packedTime > DB.MeteoDatabase.TstampInit)
                 {
-                    DB.db.DoEv();
+                    DB.MeteoDatabase.DoEv();
                    
-                    DB.db.scharge_DB();
-                    DB.db.TstampInit = DB.db.DataRecord.packedTime;
+                    DB.MeteoDatabase.scharge_DB();
+                    DB.MeteoDatabase.TstampInit = DB.MeteoDatabase.DataRecord.packedTime;
                     LastDBTstamp = DataRecord[zy].packedTime;
                 }
 
@@ -585,7 +585,7 @@ private static String LastFileName;
             }
             catch (System.Exception excep)
             {
-                DB.db.log(System.Convert.ToString(DB.db.TstampInit) + " " + DataRecord[zy].packedTime.ToString() + " " + DataRecord[zy].recdateTZ.ToString() + "  err" );
+                DB.MeteoDatabase.log(System.Convert.ToString(DB.MeteoDatabase.TstampInit) + " " + DataRecord[zy].packedTime.ToString() + " " + DataRecord[zy].recdateTZ.ToString() + "  err" );
             }
            
         }
@@ -599,10 +599,10 @@ private static String LastFileName;
                 int i = 0;
                 do
                 {
-                    if (DB.db.headerblock.dayIndex[i].recordsInDay != 0)
+                    if (DB.MeteoDatabase.headerblock.dayIndex[i].recordsInDay != 0)
                     {
                         DayTimestamp[i] = Convert.ToInt64((decimal)BaseTimestamp + i * 86400);
-                        DayRecordsNr[i] = DB.db.headerblock.dayIndex[i].recordsInDay;
+                        DayRecordsNr[i] = DB.MeteoDatabase.headerblock.dayIndex[i].recordsInDay;
                     }
                     i = i + 1;
                 }
@@ -620,10 +620,10 @@ private static String LastFileName;
             Boolean mytest=false;
          
             LastDBTstamp = 0;
-            LastDBTstamp = DB.db.TestTS1();
+            LastDBTstamp = DB.MeteoDatabase.TestTS1();
             if(LastDBTstamp != 0)
             {
-                LastDBRecdate = DB.db.Ts2Dat(ref LastDBTstamp);
+                LastDBRecdate = DB.MeteoDatabase.TimestampToDateString(ref LastDBTstamp);
                 LastDBAnnee = LastDBRecdate.Substring(0, 4);
                 LastDBMois = LastDBRecdate.Substring(4, 2);
                 LastDBJour = LastDBRecdate.Substring(6, 2) ;
@@ -708,11 +708,11 @@ private static String LastFileName;
                  y = 1;
                 do
                 {
-                    if (DB.db.headerblock .dayIndex[y].recordsInDay != 0)
+                    if (DB.MeteoDatabase.headerblock .dayIndex[y].recordsInDay != 0)
                     {
-                        if (DB.db.headerblock.dayIndex[y].TstampJour >= TStampDayInit)
+                        if (DB.MeteoDatabase.headerblock.dayIndex[y].TstampJour >= TStampDayInit)
                         {
-                            RecNr = DB.db.headerblock.dayIndex[y].recordsInDay;
+                            RecNr = DB.MeteoDatabase.headerblock.dayIndex[y].recordsInDay;
                             lit_DailySummary1(y);                            
                             lit_DATARECORD(RecNr, y);
                             if (running == true)
@@ -723,9 +723,9 @@ private static String LastFileName;
                         }
                         else
                         {
-                            eenr = binreader.ReadBytes(88 + (DB.db.headerblock.dayIndex[y ].recordsInDay - 2) * 212);
-                            DB.db.log("Nb rec" + Convert.ToString(y) + " erreur  ts jour " + 
-                                Convert.ToString(DB.db.headerblock.dayIndex[y + 1].TstampJour) + "init "+ Convert.ToString( TStampDayInit) +"\r");
+                            eenr = binreader.ReadBytes(88 + (DB.MeteoDatabase.headerblock.dayIndex[y ].recordsInDay - 2) * 212);
+                            DB.MeteoDatabase.log("Nb rec" + Convert.ToString(y) + " erreur  ts jour " + 
+                                Convert.ToString(DB.MeteoDatabase.headerblock.dayIndex[y + 1].TstampJour) + "init "+ Convert.ToString( TStampDayInit) +"\r");
                         }
                     }
                     y = y + 1;

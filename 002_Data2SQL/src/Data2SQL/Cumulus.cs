@@ -9,7 +9,7 @@ namespace Data2SQL
 {
 	public class Cumulus
 	{
-		public DB.db._DATARECORD DataRecord;
+		public DB.MeteoDatabase._DATARECORD DataRecord;
 
 		public string lastTimestamp;
 
@@ -36,13 +36,13 @@ namespace Data2SQL
 
 		public Cumulus()
 		{
-           this.DataRecord = new DB.db._DATARECORD();
+           this.DataRecord = new DB.MeteoDatabase._DATARECORD();
            
 		}
 
 		public void Lit_Fichier()
 		{
-			DB.db.LastDBTstamp = (ulong)DB.db.TestTS1();
+			DB.MeteoDatabase.LastDBTstamp = (ulong)DB.MeteoDatabase.TestTS1();
 			if (!History_exists(CumulusNomFich))
 			{
 				return;
@@ -90,24 +90,24 @@ namespace Data2SQL
                             num++;
                         }
 
-                        bool tts_exist = DB.db.Last_DB_DATA();
+                        bool tts_exist = DB.MeteoDatabase.Last_DB_DATA();
 
                         if (a[1].CompareTo("Date") != 0)
                         {
                             DataRecord.recdate = Conversions.ToULong("20" + a[1].Substring(6, 2) + a[1].Substring(3, 2) + a[1].Substring(0, 2) + a[2].Substring(0, 2) + a[2].Substring(3, 2));
                             string conv = Conversions.ToString(DataRecord.recdate);
-                            DataRecord.packedTime = (ulong)DB.db.Dat2Ts(ref conv);
-                            DataRecord.recdateTZ = Conversions.ToULong(DB.db.Ts2DatTZ(ref DataRecord.packedTime));
-                            if (DataRecord.packedTime > DB.db.TstampInit)
+                            DataRecord.packedTime = (ulong)DB.MeteoDatabase.DateStringToTimestamp(ref conv);
+                            DataRecord.recdateTZ = Conversions.ToULong(DB.MeteoDatabase.TimestampToLocalDateString(ref DataRecord.packedTime));
+                            if (DataRecord.packedTime > DB.MeteoDatabase.TstampInit)
                             {
-                                long tstart = (long)Math.Round((double)(((long)DataRecord.packedTime - (long)DB.db.LastDBTstamp) / 60.0));
+                                long tstart = (long)Math.Round((double)(((long)DataRecord.packedTime - (long)DB.MeteoDatabase.LastDBTstamp) / 60.0));
 
                                 if (tstart > 0 & !string.IsNullOrEmpty(a[3]))
                                 {
                                     if (tstart > 255)
                                         tstart = 255;
                                     DataRecord.archiveInterval = (byte)tstart;
-                                    DB.db.DataRecordLive = DataRecord.packedTime;
+                                    DB.MeteoDatabase.DataRecordLive = DataRecord.packedTime;
                                     try
                                     {
                                         DataRecord.sealevelpressure = Conversions.ToDouble(a[11]);
@@ -243,8 +243,8 @@ namespace Data2SQL
                                     {
                                     }
 
-                                    if (DB.db.orain.Total > 0f)
-                                        DataRecord.rain = DataRecord.rain_total - DB.db.orain.Total;
+                                    if (DB.MeteoDatabase.orain.Total > 0f)
+                                        DataRecord.rain = DataRecord.rain_total - DB.MeteoDatabase.orain.Total;
                                     else
                                     {
                                         DataRecord.rain = 0f;
@@ -253,19 +253,19 @@ namespace Data2SQL
                                     if (DataRecord.rain < 0)
                                         DataRecord.rain = 0;
 
-                                    DB.db.DataRecord = DataRecord;
-                                    DB.db.Calcul_standards();
-                                    DB.db.DoEv();
-                                    DB.db.scharge_DB();
-                                    DB.db.TstampInit = DB.db.DataRecord.packedTime;
-                                    DB.db.LastDBTstamp = DataRecord.packedTime;
+                                    DB.MeteoDatabase.DataRecord = DataRecord;
+                                    DB.MeteoDatabase.Calcul_standards();
+                                    DB.MeteoDatabase.DoEv();
+                                    DB.MeteoDatabase.scharge_DB();
+                                    DB.MeteoDatabase.TstampInit = DB.MeteoDatabase.DataRecord.packedTime;
+                                    DB.MeteoDatabase.LastDBTstamp = DataRecord.packedTime;
                                     Data2SQL.My.MyProject.Forms.formexe.CumulusLastDBRecTZ.Text = DataRecord.recdateTZ.ToString();
                                     Data2SQL.My.MyProject.Forms.formexe.CumulusLastDBTstamp.Text = DataRecord.packedTime.ToString();
                                 }
                             }
                         }
 
-                        DB.db.DoEv();
+                        DB.MeteoDatabase.DoEv();
                     }
                     catch (MalformedLineException ex4)
                     {
@@ -305,7 +305,7 @@ namespace Data2SQL
 				do
 				{
 					Module1.Sleep(1000);
-					DB.db.DoEv();
+					DB.MeteoDatabase.DoEv();
 					try
 					{
 						F_S = global::System.IO.File.Open(fichier, global::System.IO.FileMode.Open);
@@ -380,7 +380,7 @@ namespace Data2SQL
 				}
 				if (e)
 					break;
-				DB.db.DoEv();
+				DB.MeteoDatabase.DoEv();
 				Module1.Sleep(1000);
 				i = (short)unchecked(i + 1);
 			}

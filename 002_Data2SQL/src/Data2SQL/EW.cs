@@ -9,7 +9,7 @@ namespace Data2SQL
 {
 	public class EW
 	{
-		public DB.db._DATARECORD DataRecord;
+		public DB.MeteoDatabase._DATARECORD DataRecord;
 
 		public string lastTimestamp;
 
@@ -42,13 +42,13 @@ namespace Data2SQL
 
 		public EW()
 		{
-           this.DataRecord = new DB.db._DATARECORD();
+           this.DataRecord = new DB.MeteoDatabase._DATARECORD();
            
 		}
 
 		public void Lit_Fichier()
 		{
-            DB.db.LastDBTstamp = (ulong)DB.db.TestTS1(); 
+            DB.MeteoDatabase.LastDBTstamp = (ulong)DB.MeteoDatabase.TestTS1(); 
 			if (!History_exists(EWNomFich))
 			{
 				return;
@@ -105,7 +105,7 @@ namespace Data2SQL
 								array[i3] = e5.Replace(".", ",");
 								i2++;
 							}
-							bool tts_exist = DB.db.Last_DB_DATA();
+							bool tts_exist = DB.MeteoDatabase.Last_DB_DATA();
 
 							array[3] = array[3].Replace("-", "");
 							array[3] = array[3].Replace(":", "");
@@ -114,17 +114,17 @@ namespace Data2SQL
 
 							DataRecord.recdate = Conversions.ToULong(array[3]);
 							string conv = Conversions.ToString(DataRecord.recdate);
-							DataRecord.packedTime = (ulong)DB.db.Dat2Ts(ref conv);
-							DataRecord.recdateTZ = Conversions.ToULong(DB.db.Ts2DatTZ(ref DataRecord.packedTime));
-							if (DataRecord.packedTime > DB.db.TstampInit)
+							DataRecord.packedTime = (ulong)DB.MeteoDatabase.DateStringToTimestamp(ref conv);
+							DataRecord.recdateTZ = Conversions.ToULong(DB.MeteoDatabase.TimestampToLocalDateString(ref DataRecord.packedTime));
+							if (DataRecord.packedTime > DB.MeteoDatabase.TstampInit)
 							{
-								long tstart = (long)Math.Round((double)(((long)DataRecord.packedTime - (long)DB.db.LastDBTstamp) / 60.0));
+								long tstart = (long)Math.Round((double)(((long)DataRecord.packedTime - (long)DB.MeteoDatabase.LastDBTstamp) / 60.0));
 
 								if (tstart > 255)
 									tstart = 255;
 
 								DataRecord.archiveInterval = Conversions.ToByte(array[4]);
-								DB.db.DataRecordLive = DataRecord.packedTime;
+								DB.MeteoDatabase.DataRecordLive = DataRecord.packedTime;
 								DataRecord.sealevelpressure = Conversions.ToDouble(array[12]);
 								DataRecord.barometer = Conversions.ToSingle(array[11]);
 								DataRecord.insideTemp = Conversions.ToSingle(array[6]);
@@ -155,8 +155,8 @@ namespace Data2SQL
 								DataRecord.rain_1hour = Conversions.ToSingle(array[22]);
 								DataRecord.last24hrrain = Conversions.ToSingle(array[23]);
 
-								if (DB.db.orain.Total > 0f)
-									DataRecord.rain = DataRecord.rain_total - DB.db.orain.Total;
+								if (DB.MeteoDatabase.orain.Total > 0f)
+									DataRecord.rain = DataRecord.rain_total - DB.MeteoDatabase.orain.Total;
 								else
 								{
 									DataRecord.rain = 0f;
@@ -164,14 +164,14 @@ namespace Data2SQL
 								if (DataRecord.rain < 0)
 								    DataRecord.rain = 0;
 
-								DB.db.DataRecord = DataRecord;
-								DB.db.Calcul_standards();
-								DB.db.DoEv();
-								DB.db.scharge_DB();
-								DB.db.TstampInit = DataRecord.packedTime;
-                                DB.db.LastDBTstamp = DataRecord.packedTime;
+								DB.MeteoDatabase.DataRecord = DataRecord;
+								DB.MeteoDatabase.Calcul_standards();
+								DB.MeteoDatabase.DoEv();
+								DB.MeteoDatabase.scharge_DB();
+								DB.MeteoDatabase.TstampInit = DataRecord.packedTime;
+                                DB.MeteoDatabase.LastDBTstamp = DataRecord.packedTime;
 							}
-							DB.db.DoEv();
+							DB.MeteoDatabase.DoEv();
 						}
 						catch (MalformedLineException ex4)
 						{
@@ -209,7 +209,7 @@ namespace Data2SQL
 				do
 				{
 					Module1.Sleep(1000);
-					DB.db.DoEv();
+					DB.MeteoDatabase.DoEv();
 					try
 					{
 						F_S = global::System.IO.File.Open(fichier, global::System.IO.FileMode.Open);
@@ -282,7 +282,7 @@ namespace Data2SQL
 				}
 				if (result)
 					break;
-				DB.db.DoEv();
+				DB.MeteoDatabase.DoEv();
 				Module1.Sleep(1000);
 				i = (short)unchecked(i + 1);
 			}
@@ -294,22 +294,22 @@ namespace Data2SQL
 		{
 			bool result = false;
 			string sql1;
-			if (DB.db.db.State != global::System.Data.ConnectionState.Open)
-				DB.db.Connexion_DB();
+			if (DB.MeteoDatabase.Connection.State != global::System.Data.ConnectionState.Open)
+				DB.MeteoDatabase.Connexion_DB();
 
-            sql1 = "select Tstamp,outdoorhumidity,outdoortemperature,dewpoint ,windchill,winddir,windspeed from " + DB.db.I_table + " order by 1 desc limit 1;";
-            DB.db.cmd = new OdbcCommand(sql1, DB.db.db);
-            DB.db.Reader = DB.db.cmd.ExecuteReader();
-            while (DB.db.Reader.Read())
+            sql1 = "select Tstamp,outdoorhumidity,outdoortemperature,dewpoint ,windchill,winddir,windspeed from " + DB.MeteoDatabase.I_table + " order by 1 desc limit 1;";
+            DB.MeteoDatabase.cmd = new OdbcCommand(sql1, DB.MeteoDatabase.Connection);
+            DB.MeteoDatabase.Reader = DB.MeteoDatabase.cmd.ExecuteReader();
+            while (DB.MeteoDatabase.Reader.Read())
             {
                 try
                 {
-                    DataRecord.outsideHum = Conversions.ToShort(DB.db.Reader["outdoorhumidity"]);
-                    DataRecord.outsideTemp = Conversions.ToSingle(DB.db.Reader["outdoortemperature"]);
-                    DataRecord.prose = Conversions.ToSingle(DB.db.Reader["dewpoint"]);
-                    DataRecord.windchill = Conversions.ToSingle(DB.db.Reader["windchill"]);
-                    DataRecord.windDirection = Conversions.ToShort(DB.db.Reader["winddir"]);
-                    DataRecord.windSpeed = Conversions.ToSingle (DB.db.Reader["windspeed"]);
+                    DataRecord.outsideHum = Conversions.ToShort(DB.MeteoDatabase.Reader["outdoorhumidity"]);
+                    DataRecord.outsideTemp = Conversions.ToSingle(DB.MeteoDatabase.Reader["outdoortemperature"]);
+                    DataRecord.prose = Conversions.ToSingle(DB.MeteoDatabase.Reader["dewpoint"]);
+                    DataRecord.windchill = Conversions.ToSingle(DB.MeteoDatabase.Reader["windchill"]);
+                    DataRecord.windDirection = Conversions.ToShort(DB.MeteoDatabase.Reader["winddir"]);
+                    DataRecord.windSpeed = Conversions.ToSingle (DB.MeteoDatabase.Reader["windspeed"]);
                 }
                 catch (Exception ex4)
                 {

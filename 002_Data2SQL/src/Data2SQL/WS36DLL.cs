@@ -90,7 +90,7 @@ namespace Data2SQL
 				do
 				{
 					Sleep(1000);
-					db.DoEv();
+					MeteoDatabase.DoEv();
 					try
 					{
 						file = File.Open(fichier, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -103,9 +103,9 @@ namespace Data2SQL
 						ProjectData.SetProjectError(ex3);
 						ex2 = ex3;
 						DateTime dateTime = DateAndTime.Now;
-						db.log(dateTime.ToString());
-						db.log("Accès fichier" + ex2.ToString());
-						db.log(" ");
+						MeteoDatabase.log(dateTime.ToString());
+						MeteoDatabase.log("Accès fichier" + ex2.ToString());
+						MeteoDatabase.log(" ");
 						ProjectData.ClearProjectError();
 					}
 
@@ -164,7 +164,7 @@ namespace Data2SQL
 				}
 
 				file = null;
-				db.DoEv();
+				MeteoDatabase.DoEv();
 				Sleep(1000);
 				num = (short)unchecked(num + 1);
 			}
@@ -175,7 +175,7 @@ namespace Data2SQL
 
 		public static void Lit_Fichier()
 		{
-			db.LastDBTstamp = db.TestTS1();
+			MeteoDatabase.LastDBTstamp = MeteoDatabase.TestTS1();
 			FileStream fileStream = null;
 			bool opened = false;
 			try
@@ -190,7 +190,7 @@ namespace Data2SQL
 				short num = 1;
 				do
 				{
-					db.DoEv();
+					MeteoDatabase.DoEv();
 					try
 					{
 						fileStream = File.Open(WS3NomFich, FileMode.Open);
@@ -203,9 +203,9 @@ namespace Data2SQL
 						ProjectData.SetProjectError(ex3);
 						ex2 = ex3;
 						DateTime dateTime = DateAndTime.Now;
-						db.log(dateTime.ToString());
-						db.log("Accès fichier" + ex2.ToString());
-						db.log(" ");
+						MeteoDatabase.log(dateTime.ToString());
+						MeteoDatabase.log("Accès fichier" + ex2.ToString());
+						MeteoDatabase.log(" ");
 						ProjectData.ClearProjectError();
 					}
 
@@ -256,7 +256,7 @@ namespace Data2SQL
 						var structure = Marshal.PtrToStructure(gchandle.AddrOfPinnedObject(), hRec.GetType());
 
 						hRec = structure == null ? default(HRec) : (HRec)structure;
-						db._DATARECORD dataRecord = default(db._DATARECORD);
+						MeteoDatabase._DATARECORD dataRecord = default(MeteoDatabase._DATARECORD);
 						var data = hRec.Data;
 						dataRecord.packedTime = Calc_decal_horaire(data);
 						if (Data2SQL.My.MyProject.Forms.formexe.WS3650.Checked)
@@ -267,18 +267,18 @@ namespace Data2SQL
 							if (!currentTimeZone.IsDaylightSavingTime(time))
 							{
 								dataRecord.packedTime = checked(dataRecord.packedTime + 3600UL);
-								Console.WriteLine(Conversions.ToULong(db.Ts2Dat(ref dataRecord.packedTime)));
+								Console.WriteLine(Conversions.ToULong(MeteoDatabase.TimestampToDateString(ref dataRecord.packedTime)));
 							}
 						}
 
 						Console.WriteLine(" ");
-						if (Conversions.ToULong(db.Ts2Dat(ref dataRecord.packedTime)) >= 201110290000UL)
+						if (Conversions.ToULong(MeteoDatabase.TimestampToDateString(ref dataRecord.packedTime)) >= 201110290000UL)
 						{
-							Console.Write(" " + Conversions.ToString(Conversions.ToULong(db.Ts2DatTZ(ref dataRecord.packedTime))) + "      " + Conversions.ToString(dataRecord.packedTime) + "      ");
+							Console.Write(" " + Conversions.ToString(Conversions.ToULong(MeteoDatabase.TimestampToLocalDateString(ref dataRecord.packedTime))) + "      " + Conversions.ToString(dataRecord.packedTime) + "      ");
 						}
 
-						dataRecord.recdate = Conversions.ToULong(db.Ts2Dat(ref dataRecord.packedTime));
-						var num5 = (long)Math.Round((dataRecord.packedTime - (double)db.LastDBTstamp) / 60.0);
+						dataRecord.recdate = Conversions.ToULong(MeteoDatabase.TimestampToDateString(ref dataRecord.packedTime));
+						var num5 = (long)Math.Round((dataRecord.packedTime - (double)MeteoDatabase.LastDBTstamp) / 60.0);
 						if (num5 > 0L)
 						{
 							if (num5 > byte.MaxValue)
@@ -287,45 +287,45 @@ namespace Data2SQL
 							}
 
 							dataRecord.archiveInterval = (byte)num5;
-							dataRecord.recdateTZ = Conversions.ToULong(db.Ts2DatTZ(ref dataRecord.packedTime));
-							db.DataRecordLive = dataRecord.packedTime;
-							bool flag = db.Last_DB_DATA();
-							if (dataRecord.packedTime > db.LastDBTstamp)
+							dataRecord.recdateTZ = Conversions.ToULong(MeteoDatabase.TimestampToLocalDateString(ref dataRecord.packedTime));
+							MeteoDatabase.DataRecordLive = dataRecord.packedTime;
+							bool flag = MeteoDatabase.Last_DB_DATA();
+							if (dataRecord.packedTime > MeteoDatabase.LastDBTstamp)
 							{
 								if (hRec.Vent > 50f)
 								{
-									dataRecord.windSpeed = db.owindrun.windspeed;
-									dataRecord.windDirection = (short)Math.Round((double)db.owindrun.winddir);
+									dataRecord.windSpeed = MeteoDatabase.owindrun.windspeed;
+									dataRecord.windDirection = (short)Math.Round((double)MeteoDatabase.owindrun.winddir);
 								}
 								dataRecord.windSpeed = (float)(hRec.Vent * 3.6);
 								dataRecord.windDirection = (short)Math.Round(Math.Round(hRec.DirV * 22.5));
-								if (dataRecord.windSpeed - db.owindrun.windspeed > 60f)
+								if (dataRecord.windSpeed - MeteoDatabase.owindrun.windspeed > 60f)
 								{
-									dataRecord.windSpeed = db.owindrun.windspeed;
+									dataRecord.windSpeed = MeteoDatabase.owindrun.windspeed;
 								}
 								if (hRec.Gust > 50f)
 								{
 									dataRecord.hiWindSpeed = dataRecord.windSpeed;
 								}
 								dataRecord.hiWindSpeed = (float)(hRec.Gust * 3.6);
-								if (dataRecord.hiWindSpeed - db.owindrun.hiwindspeed > 60f)
+								if (dataRecord.hiWindSpeed - MeteoDatabase.owindrun.hiwindspeed > 60f)
 								{
 									dataRecord.hiWindSpeed = dataRecord.windSpeed;
 								}
 
 								if (Data2SQL.My.MyProject.Forms.formexe.WS3650.Checked)
 								{
-									dataRecord.barometer = (float)db.Prel(hRec.PRel, -db.Altitude);
-									dataRecord.rain_total = db.orain.Total + hRec.PlujaR;
+									dataRecord.barometer = (float)MeteoDatabase.Prel(hRec.PRel, -MeteoDatabase.Altitude);
+									dataRecord.rain_total = MeteoDatabase.orain.Total + hRec.PlujaR;
 									dataRecord.rain = hRec.PlujaR;
 								}
 								else
 								{
 									dataRecord.barometer = hRec.PAbs;
 									dataRecord.rain_total = hRec.Pluja;
-									if (db.orain.Total > 0f)
+									if (MeteoDatabase.orain.Total > 0f)
 									{
-										dataRecord.rain = dataRecord.rain_total - db.orain.Total;
+										dataRecord.rain = dataRecord.rain_total - MeteoDatabase.orain.Total;
 									}
 									else
 									{
@@ -344,25 +344,25 @@ namespace Data2SQL
 								dataRecord.outsideTemp = hRec.TempO;
 								dataRecord.insideHum = (short)Math.Round(hRec.HumI);
 								dataRecord.outsideHum = (short)Math.Round(hRec.HumO);
-								db.DataRecord = dataRecord;
-								db.Calcul_standards();
-								if (dataRecord.packedTime > db.TstampInit)
+								MeteoDatabase.DataRecord = dataRecord;
+								MeteoDatabase.Calcul_standards();
+								if (dataRecord.packedTime > MeteoDatabase.TstampInit)
 								{
-									db.TstampInit = db.DataRecord.packedTime;
-									db.LastDBTstamp = dataRecord.packedTime;
-									db.scharge_DB();
+									MeteoDatabase.TstampInit = MeteoDatabase.DataRecord.packedTime;
+									MeteoDatabase.LastDBTstamp = dataRecord.packedTime;
+									MeteoDatabase.scharge_DB();
 								}
 
-								db.DoEv();
+								MeteoDatabase.DoEv();
 							}
 						}
 
-						WS36LastFichRecTZ = Conversions.ToULong(db.Ts2DatTZ(ref dataRecord.packedTime));
+						WS36LastFichRecTZ = Conversions.ToULong(MeteoDatabase.TimestampToLocalDateString(ref dataRecord.packedTime));
 						WS36LastFichTstamp = dataRecord.packedTime;
 						hRec = default(HRec);
-						dataRecord = default(db._DATARECORD);
+						dataRecord = default(MeteoDatabase._DATARECORD);
 						GC.Collect();
-						db.DoEv();
+						MeteoDatabase.DoEv();
 						gchandle.Free();
 					}
 				}
@@ -378,9 +378,9 @@ namespace Data2SQL
 			{
 				ProjectData.SetProjectError(ex4);
 				Exception ex5 = ex4;
-				db.log(Conversions.ToString(DateAndTime.Now));
-				db.log("lecture history " + ex5.ToString());
-				db.log(" ");
+				MeteoDatabase.log(Conversions.ToString(DateAndTime.Now));
+				MeteoDatabase.log("lecture history " + ex5.ToString());
+				MeteoDatabase.log(" ");
 				binreader.Close();
 				binreader = null;
 				fileStream.Close();
@@ -389,7 +389,7 @@ namespace Data2SQL
 				GC.Collect();
 				ProjectData.ClearProjectError();
 			}
-			db.Lecture_en_cours = false;
+			MeteoDatabase.Lecture_en_cours = false;
 		}
 	}
 }

@@ -7,7 +7,7 @@ using System.IO;
 namespace Data2SQL{
 public class Xnet{
     //Objet image de l'enregistrement courant
-    public DB.db._DATARECORD DataRecord;
+    public DB.MeteoDatabase._DATARECORD DataRecord;
     //String pour horodatage horaire
     public string lastTimestamp;
     //Nom du fichier à traiter
@@ -28,12 +28,12 @@ public class Xnet{
         //  Init
         public Xnet()
         {
-            DataRecord = new DB.db._DATARECORD();
+            DataRecord = new DB.MeteoDatabase._DATARECORD();
         }
 
     public void Lit_Fichier(){    
         int Compt=0;
-        DB.db.LastDBTstamp=DB.db.TestTS1();
+        DB.MeteoDatabase.LastDBTstamp=DB.MeteoDatabase.TestTS1();
 
         if (!History_exists(XnetNomFich)) return;
         if (!running) return;
@@ -58,7 +58,7 @@ public class Xnet{
                         fields1[Compt]=currentField.Replace(".",",");
                     }                    
                     
-                    bool test=DB.db.Last_DB_DATA();
+                    bool test=DB.MeteoDatabase.Last_DB_DATA();
 
 
                     fields1[1]=fields1[1];  // Date                     
@@ -68,15 +68,15 @@ public class Xnet{
                         fields1[2]=fields1[2].Substring(fields1[2].Length-6);
                         DataRecord.recdate=Convert.ToUInt64(fields1[1].ToString() + fields1[2].ToString());
                         string recdateText=Convert.ToString(DataRecord.recdate);
-                        DataRecord.packedTime=DB.db.Dat2Ts(ref recdateText);
-                        DataRecord.recdateTZ=Convert.ToUInt64(DB.db.Ts2DatTZ(ref DataRecord.packedTime));                                                
+                        DataRecord.packedTime=DB.MeteoDatabase.DateStringToTimestamp(ref recdateText);
+                        DataRecord.recdateTZ=Convert.ToUInt64(DB.MeteoDatabase.TimestampToLocalDateString(ref DataRecord.packedTime));                                                
                                      
-                        if(DataRecord.packedTime>DB.db.TstampInit){
-                            Int64 Interval=Convert.ToInt64(Math.Round(((Int64)DataRecord.packedTime-(Int64)DB.db.LastDBTstamp)/60D));
+                        if(DataRecord.packedTime>DB.MeteoDatabase.TstampInit){
+                            Int64 Interval=Convert.ToInt64(Math.Round(((Int64)DataRecord.packedTime-(Int64)DB.MeteoDatabase.LastDBTstamp)/60D));
                             if(Interval > 0 & !string.IsNullOrEmpty(fields1[3])){
                                 if(Interval > 255) Interval=255;
                                 DataRecord.archiveInterval=(byte)Interval;  
-                                DB.db.DataRecordLive=DataRecord.packedTime;
+                                DB.MeteoDatabase.DataRecordLive=DataRecord.packedTime;
                                 
                                 try{DataRecord.sealevelpressure=Convert.ToDouble(fields1[3]);}
                                 catch(Exception e){}
@@ -116,25 +116,25 @@ public class Xnet{
                                 catch(Exception e){}
                                 try{DataRecord.UV=Convert.ToByte(fields1[22]);}
                                 catch(Exception e){}
-                                if(DB.db.orain.Total > 0) DataRecord.rain=DataRecord.rain_total-DB.db.orain.Total;
+                                if(DB.MeteoDatabase.orain.Total > 0) DataRecord.rain=DataRecord.rain_total-DB.MeteoDatabase.orain.Total;
                                 else {DataRecord.rain = 0;}
                                 if(DataRecord.rain < 0) DataRecord.rain=0;                                    
 
-                                DB.db.DataRecord=DataRecord;
-                                DB.db.Calcul_standards();
-                                DB.db.DoEv();                                                      
+                                DB.MeteoDatabase.DataRecord=DataRecord;
+                                DB.MeteoDatabase.Calcul_standards();
+                                DB.MeteoDatabase.DoEv();                                                      
                                     
-                                DB.db.scharge_DB();       
+                                DB.MeteoDatabase.scharge_DB();       
 
-                                DB.db.TstampInit=DB.db.DataRecord.packedTime;
-                                DB.db.LastDBTstamp=DataRecord.packedTime;
+                                DB.MeteoDatabase.TstampInit=DB.MeteoDatabase.DataRecord.packedTime;
+                                DB.MeteoDatabase.LastDBTstamp=DataRecord.packedTime;
                                 Data2SQL.My.MyProject.Forms.formexe.XnetLastDBRecTZ.Text=DataRecord.recdateTZ.ToString();
                                 Data2SQL.My.MyProject.Forms.formexe.XnetLastDBTstamp.Text=DataRecord.packedTime.ToString();                                
                             }
                         }
                     }
                     
-                    DB.db.DoEv();
+                    DB.MeteoDatabase.DoEv();
                 }
                 catch(Microsoft.VisualBasic.FileIO.MalformedLineException ex){
                     Interaction.MsgBox("Line " + ex.Message + "is not valid and will be skipped.");
@@ -156,7 +156,7 @@ public class Xnet{
             short numEssais=1;
             do{         
                 System.Threading.Thread.Sleep(1000);
-                DB.db.DoEv();
+                DB.MeteoDatabase.DoEv();
                 try{
                     F_S=System.IO.File.Open(fichier, FileMode.Open);
                     Resultat =true;
@@ -205,7 +205,7 @@ public class Xnet{
             catch(Exception e){
                 fil=null;
             }
-            DB.db.DoEv();
+            DB.MeteoDatabase.DoEv();
             System.Threading.Thread.Sleep(1000);            
             numEssais++;            
         }while(numEssais <= 5);     

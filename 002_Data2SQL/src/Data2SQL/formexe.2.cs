@@ -1,5 +1,5 @@
 using System;
-using VWSDll;
+using VWSDLL;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -15,7 +15,6 @@ namespace Data2SQL
 
         internal virtual OpenFileDialog OpenFileDialog1 { get; set; }
 
-        private NotifyIcon _NotifyIcon2;
         internal virtual NotifyIcon NotifyIcon2
         {
             get
@@ -56,7 +55,6 @@ namespace Data2SQL
         internal virtual GroupBox Selecteur { get; set; }
 
 
-        private Button _VWS;
         internal virtual Button VWS
         {
             get
@@ -77,7 +75,6 @@ namespace Data2SQL
             }
         }
 
-        private Button _WS550;
         internal virtual Button WS550
         {
             get
@@ -98,7 +95,6 @@ namespace Data2SQL
             }
         }
 
-        private Button _WS3600;
         internal virtual Button WS3600
         {
             get
@@ -119,7 +115,6 @@ namespace Data2SQL
             }
         }
 
-        private Button _WS2300;
         internal virtual Button WS2300
         {
             get
@@ -140,7 +135,6 @@ namespace Data2SQL
             }
         }
 
-        private Button _VP;
         internal virtual Button VP
         {
             get
@@ -170,7 +164,6 @@ namespace Data2SQL
 
         internal virtual ToolStripMenuItem ChargementToolStripMenuItem { get; set; }
 
-        private ToolStripMenuItem _DémarrerToolStripMenuItem;
         internal virtual ToolStripMenuItem DémarrerToolStripMenuItem
         {
             get
@@ -191,7 +184,6 @@ namespace Data2SQL
             }
         }
 
-        private ToolStripMenuItem _ArrêterToolStripMenuItem;
         internal virtual ToolStripMenuItem ArrêterToolStripMenuItem
         {
             get
@@ -212,7 +204,6 @@ namespace Data2SQL
             }
         }
 
-        private ToolStripMenuItem _QuitteToolStripMenuItem;
         internal virtual ToolStripMenuItem QuitteToolStripMenuItem
         {
             get
@@ -233,7 +224,6 @@ namespace Data2SQL
             }
         }
 
-        private ToolStripMenuItem _CacherToolStripMenuItem;
         internal virtual ToolStripMenuItem CacherToolStripMenuItem
         {
             get
@@ -260,7 +250,6 @@ namespace Data2SQL
 
         internal virtual ToolStripMenuItem DonnéesToolStripMenuItem { get; set; }
 
-        private ToolStripMenuItem _BaseDeDonnéesToolStripMenuItem;
         internal virtual ToolStripMenuItem BaseDeDonnéesToolStripMenuItem
         {
             get
@@ -281,7 +270,6 @@ namespace Data2SQL
             }
         }
 
-        private ToolStripMenuItem _ParamétresToolStripMenuItem;
         internal virtual ToolStripMenuItem ParamétresToolStripMenuItem
         {
             get
@@ -302,7 +290,6 @@ namespace Data2SQL
             }
         }
 
-        private ToolStripMenuItem _ConfigurationToolStripMenuItem;
         internal virtual ToolStripMenuItem ConfigurationToolStripMenuItem
         {
             get
@@ -325,7 +312,6 @@ namespace Data2SQL
 
         internal virtual ToolStripMenuItem ToolStripMenuItem1 { get; set; }
 
-        private ToolStripMenuItem _AProposToolStripMenuItem;
         internal virtual ToolStripMenuItem AProposToolStripMenuItem
         {
             get
@@ -346,7 +332,6 @@ namespace Data2SQL
             }
         }
 
-        private Button _Xnet;
         internal virtual Button Xnet
         {
             get
@@ -371,7 +356,6 @@ namespace Data2SQL
 
         internal virtual GroupBox GroupBox6 { get; set; }
 
-        private NumericUpDown _Cooling;
         internal virtual NumericUpDown Cooling
         {
             get
@@ -394,7 +378,6 @@ namespace Data2SQL
 
         public virtual Label Label13 { get; set; }
 
-        private NumericUpDown _Heating;
         internal virtual NumericUpDown Heating
         {
             get
@@ -448,7 +431,6 @@ namespace Data2SQL
         internal virtual GroupBox GroupWS2300 { get; set; }
 
 
-        private CheckBox _WS2350;
         internal virtual CheckBox WS2350
         {
             get

@@ -29,10 +29,10 @@ namespace Data2SQL
 			else
 			{
 				Module1.I_altitude = Altitude.Text;
-				DB.db.Altitude = Conversions.ToSingle(Module1.I_altitude);
+				DB.MeteoDatabase.Altitude = Conversions.ToSingle(Module1.I_altitude);
 
-                DB.db.TriggerHeat =I_heat;
-                DB.db.TriggerCool = I_cool;
+                DB.MeteoDatabase.TriggerHeat =I_heat;
+                DB.MeteoDatabase.TriggerCool = I_cool;
                 sauve_ini();
                 _flash = false;
                  var stationKey = Module1.I_station;
@@ -48,14 +48,14 @@ namespace Data2SQL
                 {
                     WS2350.Checked = I_WSxx50;
                     ws23DLL.WS23DLL.WS2NomFich = Module1.I_fichier;
-                    DB.db.PluieTot = true;
+                    DB.MeteoDatabase.PluieTot = true;
                     Module1.Running = IsRunning(true);
                     ws23DLL.WS23DLL.running = true;
                     ws23DLL.WS23DLL.Lit_Fichier();
 
-                    WS2LastDBTstamp.Text = Conversions.ToString(DB.db.TestTS1());
+                    WS2LastDBTstamp.Text = Conversions.ToString(DB.MeteoDatabase.TestTS1());
                     lastTstamp = Conversions.ToULong(WS2LastDBTstamp.Text);
-                    WS2LastDBRecTZ.Text = DB.db.Ts2DatTZ(ref lastTstamp);
+                    WS2LastDBRecTZ.Text = DB.MeteoDatabase.TimestampToLocalDateString(ref lastTstamp);
                     WS2LastFichTstamp.Text = Conversions.ToString(ws23DLL.WS23DLL.WS23LastFichTstamp);
                     WS2LastFichRecTZ.Text = Conversions.ToString(ws23DLL.WS23DLL.WS23LastFichRecTZ);
                     Test_Attention(Conversions.ToULong(WS2LastFichTstamp.Text), Conversions.ToULong(WS2LastDBTstamp.Text));
@@ -65,15 +65,15 @@ namespace Data2SQL
                 {
                     WS3650.Checked = I_WSxx50;
                     WS36DLL.WS3NomFich = Module1.I_fichier;
-                    DB.db.PluieTot = true;
+                    DB.MeteoDatabase.PluieTot = true;
                     Module1.Running = IsRunning(true);
                     WS36DLL.running = true;
                     WS36DLL.Lit_Fichier();
 
-                    WS3LastDBTstamp.Text = Conversions.ToString(DB.db.TestTS1());
+                    WS3LastDBTstamp.Text = Conversions.ToString(DB.MeteoDatabase.TestTS1());
                     WS36DLL.WS36LastDBTstamp = Conversions.ToULong(WS3LastDBTstamp.Text);
                     lastTstamp = Conversions.ToULong(WS3LastDBTstamp.Text);
-                    WS3LastDBRecTZ.Text = DB.db.Ts2DatTZ(ref lastTstamp);
+                    WS3LastDBRecTZ.Text = DB.MeteoDatabase.TimestampToLocalDateString(ref lastTstamp);
                     WS3LastFichTstamp.Text = Conversions.ToString(WS36DLL.WS36LastFichTstamp);
                     WS3LastFichRecTZ.Text = Conversions.ToString(WS36DLL.WS36LastFichRecTZ);
                     Module1.DoEv();
@@ -85,30 +85,30 @@ namespace Data2SQL
                 else if (Operators.CompareString(stationKey, "VWS", false) == 0)
                 {
                     VWSDLL.VWSDll.VWSNomFich = Module1.I_fichier;
-                    DB.db.PluieTot = true;
+                    DB.MeteoDatabase.PluieTot = true;
                     Module1.Running = IsRunning(true);
                     VWSDLL.VWSDll.running = true;
                     VWSDLL.VWSDll.Lit_Fichier();
 
-                    VWSLastDBTstamp.Text = Conversions.ToString(DB.db.TestTS1());
+                    VWSLastDBTstamp.Text = Conversions.ToString(DB.MeteoDatabase.TestTS1());
                     VWSDLL.VWSDll.VWSLastDBTstamp = Conversions.ToULong(VWSLastDBTstamp.Text);
                     lastTstamp = Conversions.ToULong(VWSLastDBTstamp.Text);
-                    VWSLastDBRecTZ.Text = DB.db.Ts2DatTZ(ref lastTstamp);
+                    VWSLastDBRecTZ.Text = DB.MeteoDatabase.TimestampToLocalDateString(ref lastTstamp);
                     Module1.DoEv();
                     Module1.Sleep(10);
                 }
                 else if (Operators.CompareString(stationKey, "Xnet", false) == 0)
                 {
                     Xnet1.XnetNomFich = Module1.I_fichier;
-                    DB.db.PluieTot = true;
+                    DB.MeteoDatabase.PluieTot = true;
                     Module1.Running = IsRunning(true);
                     Xnet1.running = true;
                     Xnet1.Lit_Fichier();
 
-                    XnetLastDBTstamp.Text = Conversions.ToString(DB.db.TestTS1());
+                    XnetLastDBTstamp.Text = Conversions.ToString(DB.MeteoDatabase.TestTS1());
                     Xnet1.XnetLastDBTstamp = Conversions.ToULong(XnetLastDBTstamp.Text);
                     lastTstamp = Conversions.ToULong(XnetLastDBTstamp.Text);
-                    XnetLastDBRecTZ.Text = DB.db.Ts2DatTZ(ref lastTstamp);
+                    XnetLastDBRecTZ.Text = DB.MeteoDatabase.TimestampToLocalDateString(ref lastTstamp);
                     Module1.DoEv();
                     Module1.Sleep(10);
 
@@ -116,15 +116,15 @@ namespace Data2SQL
                 else if (Operators.CompareString(stationKey, "Cumulus", false) == 0)
                 {
                     Cumulus1.CumulusNomFich = Module1.I_fichier;
-                    DB.db.PluieTot = true;
+                    DB.MeteoDatabase.PluieTot = true;
                     Module1.Running = IsRunning(true);
                     Cumulus1.running = true;
                     Cumulus1.Lit_Fichier();
 
-                    CumulusLastDBTstamp.Text = Conversions.ToString(DB.db.TestTS1());
+                    CumulusLastDBTstamp.Text = Conversions.ToString(DB.MeteoDatabase.TestTS1());
                     Cumulus1.CumulusLastDBTstamp = Conversions.ToULong(CumulusLastDBTstamp.Text);
                     lastTstamp = Conversions.ToULong(CumulusLastDBTstamp.Text);
-                    CumulusLastDBRecTZ.Text = DB.db.Ts2DatTZ(ref lastTstamp);
+                    CumulusLastDBRecTZ.Text = DB.MeteoDatabase.TimestampToLocalDateString(ref lastTstamp);
                     Module1.DoEv();
                     Module1.Sleep(10);
 
@@ -132,15 +132,15 @@ namespace Data2SQL
                 else if (Operators.CompareString(stationKey, "EW", false) == 0)
                 {
                     EW1.EWNomFich = Module1.I_fichier;
-                    DB.db.PluieTot = true;
+                    DB.MeteoDatabase.PluieTot = true;
                     Module1.Running = IsRunning(true);
                     EW1.running = true;
                     EW1.Lit_Fichier();
 
-                    EWLastDBTstamp.Text = Conversions.ToString(DB.db.TestTS1());
+                    EWLastDBTstamp.Text = Conversions.ToString(DB.MeteoDatabase.TestTS1());
                     EW1.EWLastDBTstamp = Conversions.ToULong(EWLastDBTstamp.Text);
                     lastTstamp = Conversions.ToULong(EWLastDBTstamp.Text);
-                    EWLastDBRecTZ.Text = DB.db.Ts2DatTZ(ref lastTstamp);
+                    EWLastDBRecTZ.Text = DB.MeteoDatabase.TimestampToLocalDateString(ref lastTstamp);
                     Module1.DoEv();
                     Module1.Sleep(10);
 
@@ -205,7 +205,7 @@ namespace Data2SQL
 
         private void reglage_Click(object eventSender, EventArgs eventArgs)
         {
-            Ajust.getInstance().ShowDialog();
+            MyProject.Forms.Ajust.ShowDialog();
             return;
         }
 
@@ -252,6 +252,8 @@ namespace Data2SQL
 			FileSystem.PrintLine(1, new object[]{X_WSxx50});
 			FileSystem.PrintLine(1, new object[]{Module1.I_delim});
 			FileSystem.PrintLine(1, new object[]{Module1.I_decim});
+			FileSystem.PrintLine(1, new object[]{I_heat});
+			FileSystem.PrintLine(1, new object[]{I_cool});
 			FileSystem.FileClose(new int[]{1});
 		}
 
@@ -286,22 +288,22 @@ namespace Data2SQL
 				exc = exc0;
 				FileSystem.FileClose(new int[]{1});
 				dbOK = false;
-				ParamDB.getInstance().ShowDialog();
+				MyProject.Forms.ParamDB.ShowDialog();
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				return ;
 			}
 			try
 			{
 				string Ligne = FileSystem.LineInput(1);
-				DB.db.I_host = FileSystem.LineInput(1);
-				DB.db.I_port = FileSystem.LineInput(1);
-				DB.db.I_drv = FileSystem.LineInput(1);
-				DB.db.I_user = FileSystem.LineInput(1);
-				DB.db.I_pw = FileSystem.LineInput(1);
-				DB.db.I_db = FileSystem.LineInput(1);
-				DB.db.I_table = FileSystem.LineInput(1);
-				DB.db.I_type_acces = Conversions.ToBoolean(FileSystem.LineInput(1));
-				DB.db.I_DSN = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_host = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_port = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_drv = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_user = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_pw = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_db = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_table = FileSystem.LineInput(1);
+				DB.MeteoDatabase.I_type_acces = Conversions.ToBoolean(FileSystem.LineInput(1));
+				DB.MeteoDatabase.I_DSN = FileSystem.LineInput(1);
 			}
 			catch (Exception exc1)
 			{
@@ -373,7 +375,7 @@ namespace Data2SQL
 			{
                 
 				NTsrvMod.Shell_NotifyIcon(NTsrvMod.NIM_DELETE, ref NTsrvMod.IconeT);
-				DB.db.DéConnexion_DB();
+				DB.MeteoDatabase.DéConnexion_DB();
 				sauve_ini();
 			}
 			catch (Exception exc0)
@@ -477,7 +479,7 @@ namespace Data2SQL
 
 		private void SetDB_Click(object sender, EventArgs e)
 		{
-				ParamDB.getInstance().ShowDialog();
+				MyProject.Forms.ParamDB.ShowDialog();
 		}
 
 		private void showHelp_Click(object sender, EventArgs e)

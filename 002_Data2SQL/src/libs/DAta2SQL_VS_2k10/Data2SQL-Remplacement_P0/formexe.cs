@@ -18,12 +18,12 @@ namespace Data2SQL
 	{
 		public void attente()
 		{
-			db.Lecture_en_cours = false;
+			MeteoDatabase.Lecture_en_cours = false;
 			ulong c;
 
 			while (true)
 			{
-				if (!db.Lecture_en_cours)
+				if (!MeteoDatabase.Lecture_en_cours)
 				{
 					string withExpression = Module1.I_station;
 					bool flag = Operators.CompareString(withExpression, "VP", false) == 0;
@@ -37,7 +37,7 @@ namespace Data2SQL
 						}
 						global::VP2read.VP2read.Cherche_Fichier();
 						VPLastDBTS.Text = global::VP2read.VP2read.LastDBTstamp.ToString();
-						VPLastDBRecTZ.Text = db.Ts2DatTZ(ref global::VP2read.VP2read.LastDBTstamp).ToString();
+						VPLastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref global::VP2read.VP2read.LastDBTstamp).ToString();
 						VPFichier.Text = global::VP2read.VP2read.LastNomFich;
 						Module1.DoEv();
 						Module1.Sleep(10);
@@ -54,10 +54,10 @@ namespace Data2SQL
 								return;
 							}
 							global::ws23DLL.WS23DLL.Lit_Fichier();
-							WS2LastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+							WS2LastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 							global::ws23DLL.WS23DLL.WS23LastDBTstamp = Conversions.ToULong(WS2LastDBTstamp.Text);
 							c = Conversions.ToULong(WS2LastDBTstamp.Text);
-							WS2LastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+							WS2LastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 							WS2LastFichTstamp.Text = Conversions.ToString(global::ws23DLL.WS23DLL.WS23LastFichTstamp);
 							WS2LastFichRecTZ.Text = Conversions.ToString(global::ws23DLL.WS23DLL.WS23LastFichRecTZ);
 							Module1.DoEv();
@@ -74,11 +74,11 @@ namespace Data2SQL
 									WS36DLL.running = false;
 									return;
 								}
-								db.Lecture_en_cours = true;
-								WS3LastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+								MeteoDatabase.Lecture_en_cours = true;
+								WS3LastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 								WS36DLL.WS36LastDBTstamp = Conversions.ToULong(WS3LastDBTstamp.Text);
 								c = Conversions.ToULong(WS3LastDBTstamp.Text);
-								WS3LastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+								WS3LastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 								WS3LastFichTstamp.Text = Conversions.ToString(WS36DLL.WS36LastFichTstamp);
 								WS3LastFichRecTZ.Text = Conversions.ToString(WS36DLL.WS36LastFichRecTZ);
 								WS36DLL.Lit_Fichier();
@@ -98,9 +98,9 @@ namespace Data2SQL
 									}
 									global::WS55DLL.WS55DLL.TestLastTS();
 									global::WS55DLL.WS55DLL.LitSrcDB();
-									WS2LastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+									WS2LastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 									c = Conversions.ToULong(WS5LastDBTstamp.Text);
-									WS5LastDBTstamp.Text = db.Ts2DatTZ(ref c);
+									WS5LastDBTstamp.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 									WS5DBSource.Text = global::WS55DLL.WS55DLL.NomFich;
 									WS5LastDBRecTZ.Text = Conversions.ToString(global::WS55DLL.WS55DLL.LastSrcRecTZ);
 									Module1.DoEv();
@@ -118,10 +118,10 @@ namespace Data2SQL
 											return;
 										}
 										global::VWSDLL.VWSDll.Lit_Fichier();
-										VWSLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+										VWSLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 										global::VWSDLL.VWSDll.VWSLastDBTstamp = Conversions.ToULong(VWSLastDBTstamp.Text);
 										c = Conversions.ToULong(VWSLastDBTstamp.Text);
-										VWSLastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+										VWSLastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 										Module1.DoEv();
 										Module1.Sleep(10);
 									}
@@ -137,10 +137,10 @@ namespace Data2SQL
 												return;
 											}
 											EW1.Lit_Fichier();
-											EWLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+											EWLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 											EW1.EWLastDBTstamp = Conversions.ToULong(EWLastDBTstamp.Text);
 											c = Conversions.ToULong(EWLastDBTstamp.Text);
-											EWLastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+											EWLastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 											Module1.DoEv();
 											Module1.Sleep(10);
 										}
@@ -156,10 +156,10 @@ namespace Data2SQL
 													return;
 												}
 												Xnet1.Lit_Fichier();
-												XnetLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+												XnetLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 												Xnet1.XnetLastDBTstamp = Conversions.ToULong(XnetLastDBTstamp.Text);
 												c = Conversions.ToULong(XnetLastDBTstamp.Text);
-												XnetLastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+												XnetLastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 												Module1.DoEv();
 												Module1.Sleep(10);
 											}
@@ -175,10 +175,10 @@ namespace Data2SQL
 														return;
 													}
 													Cumulus1.Lit_Fichier();
-													CumulusLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+													CumulusLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 													Cumulus1.CumulusLastDBTstamp = Conversions.ToULong(CumulusLastDBTstamp.Text);
 													c = Conversions.ToULong(CumulusLastDBTstamp.Text);
-													CumulusLastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+													CumulusLastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 													Module1.DoEv();
 													Module1.Sleep(10);
 												}
@@ -393,12 +393,12 @@ namespace Data2SQL
 		private void Cooling_ValueChanged(object sender, EventArgs e)
 		{
 			I_cool = Convert.ToSingle(Cooling.Value);
-			db.TriggerCool = I_cool;
+			MeteoDatabase.TriggerCool = I_cool;
 		}
 		private void Heating_ValueChanged(object sender, EventArgs e)
 		{
 			I_heat = Convert.ToSingle(Heating.Value);
-			db.TriggerHeat = I_heat;
+			MeteoDatabase.TriggerHeat = I_heat;
 		}
 		private void FlashLabel()
 		{
@@ -451,7 +451,7 @@ namespace Data2SQL
 
         private void MaJThreadsub()
         {
-            VPLastDBRecTZ.Text = db.Ts2DatTZ(ref global::VP2read.VP2read.LastDBTstamp).ToString();
+            VPLastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref global::VP2read.VP2read.LastDBTstamp).ToString();
             VPFichier.Text = global::VP2read.VP2read.LastNomFich;
         }
 
@@ -472,9 +472,9 @@ namespace Data2SQL
 			else
 			{
 				Module1.I_altitude = Altitude.Text;
-				db.Altitude = Conversions.ToSingle(Module1.I_altitude);
-				db.TriggerHeat = I_heat;
-				db.TriggerCool = I_cool;
+				MeteoDatabase.Altitude = Conversions.ToSingle(Module1.I_altitude);
+				MeteoDatabase.TriggerHeat = I_heat;
+				MeteoDatabase.TriggerCool = I_cool;
 				sauve_ini();
 				_flash = false;
 				string withExpression = Module1.I_station;
@@ -493,13 +493,13 @@ namespace Data2SQL
 					if (flag)
 					{
 						global::ws23DLL.WS23DLL.WS2NomFich = Module1.I_fichier;
-						db.PluieTot = true;
+						MeteoDatabase.PluieTot = true;
 						Module1.Running = IsRunning(true);
 						global::ws23DLL.WS23DLL.running = true;
 						global::ws23DLL.WS23DLL.Lit_Fichier();
-						WS2LastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+						WS2LastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 						c = Conversions.ToULong(WS2LastDBTstamp.Text);
-						WS2LastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+						WS2LastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 						WS2LastFichTstamp.Text = Conversions.ToString(global::ws23DLL.WS23DLL.WS23LastFichTstamp);
 						WS2LastFichRecTZ.Text = Conversions.ToString(global::ws23DLL.WS23DLL.WS23LastFichRecTZ);
 						Test_Attention(Conversions.ToULong(WS2LastFichTstamp.Text), Conversions.ToULong(WS2LastDBTstamp.Text));
@@ -510,14 +510,14 @@ namespace Data2SQL
 						if (flag)
 						{
 							WS36DLL.WS3NomFich = Module1.I_fichier;
-							db.PluieTot = true;
+							MeteoDatabase.PluieTot = true;
 							Module1.Running = IsRunning(true);
 							WS36DLL.running = true;
 							WS36DLL.Lit_Fichier();
-							WS3LastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+							WS3LastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 							WS36DLL.WS36LastDBTstamp = Conversions.ToULong(WS3LastDBTstamp.Text);
 							c = Conversions.ToULong(WS3LastDBTstamp.Text);
-							WS3LastDBRecTZ.Text = db.Ts2DatTZ(ref c);
+							WS3LastDBRecTZ.Text = MeteoDatabase.TimestampToLocalDateString(ref c);
 							WS3LastFichTstamp.Text = Conversions.ToString(WS36DLL.WS36LastFichTstamp);
 							WS3LastFichRecTZ.Text = Conversions.ToString(WS36DLL.WS36LastFichRecTZ);
 							Module1.DoEv();
@@ -532,14 +532,14 @@ namespace Data2SQL
 								if (flag)
 								{
 									global::VWSDLL.VWSDll.VWSNomFich = Module1.I_fichier;
-									db.PluieTot = true;
+									MeteoDatabase.PluieTot = true;
 									Module1.Running = IsRunning(true);
 									global::VWSDLL.VWSDll.running = true;
-									VWSLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+									VWSLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 									global::VWSDLL.VWSDll.Lit_Fichier();
 									global::VWSDLL.VWSDll.VWSLastDBTstamp = Conversions.ToULong(VWSLastDBTstamp.Text);
 									c = Conversions.ToULong(VWSLastDBTstamp.Text);
-									VWSLastDBRecTZ.Text = db.Ts2Dat(ref c);
+									VWSLastDBRecTZ.Text = MeteoDatabase.TimestampToDateString(ref c);
 									Module1.DoEv();
 									Module1.Sleep(10);
 								}
@@ -549,14 +549,14 @@ namespace Data2SQL
 									if (flag)
 									{
 										EW1.EWNomFich = Module1.I_fichier;
-										db.PluieTot = true;
+										MeteoDatabase.PluieTot = true;
 										Module1.Running = IsRunning(true);
 										EW1.running = true;
-										EWLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+										EWLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 										EW1.Lit_Fichier();
 										EW1.EWLastDBTstamp = Conversions.ToULong(EWLastDBTstamp.Text);
 										c = Conversions.ToULong(EWLastDBTstamp.Text);
-										EWLastDBRecTZ.Text = db.Ts2Dat(ref c);
+										EWLastDBRecTZ.Text = MeteoDatabase.TimestampToDateString(ref c);
 										Module1.DoEv();
 										Module1.Sleep(10);
 									}
@@ -566,15 +566,15 @@ namespace Data2SQL
 										if (flag)
 										{
 											Xnet1.XnetNomFich = Module1.I_fichier;
-											db.PluieTot = true;
+											MeteoDatabase.PluieTot = true;
 											Module1.Running = IsRunning(true);
 											Xnet1.running = true;
-											XnetLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+											XnetLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 											XnetDateFich.Text = Strings.Format(Xnet1.D_F, "yyyy MM dd HH:mm");
 											Xnet1.Lit_Fichier();
 											Xnet1.XnetLastDBTstamp = Conversions.ToULong(XnetLastDBTstamp.Text);
 											c = Conversions.ToULong(XnetLastDBTstamp.Text);
-											XnetLastDBRecTZ.Text = db.Ts2Dat(ref c);
+											XnetLastDBRecTZ.Text = MeteoDatabase.TimestampToDateString(ref c);
 											Module1.DoEv();
 											Module1.Sleep(10);
 										}
@@ -584,15 +584,15 @@ namespace Data2SQL
 											if (flag)
 											{
 												Cumulus1.CumulusNomFich = Module1.I_fichier;
-												db.PluieTot = true;
+												MeteoDatabase.PluieTot = true;
 												Module1.Running = IsRunning(true);
 												Cumulus1.running = true;
-												CumulusLastDBTstamp.Text = Conversions.ToString(db.TestTS1());
+												CumulusLastDBTstamp.Text = Conversions.ToString(MeteoDatabase.TestTS1());
 												CumulusDateFich.Text = Strings.Format(Cumulus1.D_F, "yyyy MM dd HH:mm");
 												Cumulus1.Lit_Fichier();
 												Cumulus1.CumulusLastDBTstamp = Conversions.ToULong(CumulusLastDBTstamp.Text);
 												c = Conversions.ToULong(CumulusLastDBTstamp.Text);
-												CumulusLastDBRecTZ.Text = db.Ts2Dat(ref c);
+												CumulusLastDBRecTZ.Text = MeteoDatabase.TimestampToDateString(ref c);
 												Module1.DoEv();
 												Module1.Sleep(10);
 											}
