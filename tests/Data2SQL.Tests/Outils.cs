@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data.Odbc;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using DB;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Data2SQL.Tests
+{
+	// Toutes les fenêtres vivent sur un seul fil d'interface, comme dans le programme.
+	internal static class Ecran
+	{
+		private static readonly BlockingCollection<Action> travaux = new BlockingCollection<Action>();
+
+		static Ecran()
+		{
+			Thread fil = new Thread(() => { foreach (Action travail in travaux.GetConsumingEnumerable()) travail(); });
+			fil.SetApartmentState(ApartmentState.STA);
+			fil.IsBackground = true;
+			fil.Start();
+		}
+
+		public static void Execute(Action action)
+		{
+			ExceptionDispatchInfo erreur = null;
+			ManualResetEventSlim fini = new ManualResetEventSlim();
+			travaux.Add(() =>
+			{
+				try { action(); }
+				catch (Exception e) { erreur = ExceptionDispatchInfo.Capture(e); }
+				finally { fini.Set(); }
+			});
+			fini.Wait();
+			erreur?.Throw();
+		}
+
+		// un vrai clic de souris (X11) au milieu du contrôle
+		public static void Clique(Control controle)
+		{
+			Point p = controle.PointToScreen(new Point(controle.Width / 2, controle.Height / 2));
+			Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+		}
+	}
+
+	// L'utilisateur : répond à chaque boîte de message par un clic sur le bouton donné, et agit dans les autres dialogues.
+	internal sealed class Utilisateur : IDisposable
+	{
+		public readonly List<string> Messages = new List<string>();
+		private readonly System.Windows.Forms.Timer minuterie = new System.Windows.Forms.Timer { Interval = 200 };
+		private readonly HashSet<Form> vus = new HashSet<Form>();
+		private readonly string bouton;
+		private readonly Action<Form> dansDialogue;
+
+		public Utilisateur(string bouton = "Yes", Action<Form> dansDialogue = null)
+		{
+			this.bouton = bouton;
+			this.dansDialogue = dansDialogue;
+			minuterie.Tick += Regarde;
+			minuterie.Start();
+		}
+
+		private void Regarde(object sender, EventArgs e)
+		{
+			foreach (Form fenetre in Application.OpenForms.Cast<Form>().ToList())
+			{
+				if (!fenetre.Visible || vus.Contains(fenetre)) continue;
+				FieldInfo texte = fenetre.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (texte != null)
+				{
+					vus.Add(fenetre);
+					Messages.Add((string)texte.GetValue(fenetre));
+					Ecran.Clique(fenetre.Controls.Cast<Control>().First(c => c.Text == bouton));
+				}
+				else if (fenetre.Modal && dansDialogue != null)
+				{
+					vus.Add(fenetre);
+					fenetre.BeginInvoke(new Action(() => dansDialogue(fenetre)));
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			minuterie.Dispose();
+		}
+	}
+
+	// Les serveurs de test (scripts/bases.sh) : base meteo, utilisateur meteo.
+	internal static class Base
+	{
+		public const string MariaDB = "MySQL ODBC 8.0 Unicode Driver";
+		public const string PostgreSQL = "PostgreSQL Unicode";
+
+		public static string Chaine(string pilote)
+		{
+			return "Driver={" + pilote + "};Server=127.0.0.1;Port=" + (pilote == MariaDB ? "3306" : "5432") + ";Database=meteo;Uid=meteo;Pwd=meteo;";
+		}
+
+		// une table neuve sur le serveur choisi, et la bibliothèque DB prête à s'y connecter
+		public static string Prepare(string pilote, string table)
+		{
+			MeteoDatabase.DéConnexion_DB();
+			MeteoDatabase.I_type_acces = false;
+			MeteoDatabase.I_drv = pilote;
+			MeteoDatabase.I_host = "127.0.0.1";
+			MeteoDatabase.I_port = pilote == MariaDB ? "3306" : "5432";
+			MeteoDatabase.I_user = "meteo";
+			MeteoDatabase.I_pw = "meteo";
+			MeteoDatabase.I_db = "meteo";
+			MeteoDatabase.I_table = table;
+			MeteoDatabase.TstampInit = 0;
+			MeteoDatabase.orain = default(MeteoDatabase._ORAIN);
+			MeteoDatabase.owindrun = default(MeteoDatabase._OWINDRUN);
+			MeteoDatabase.odegday = default(MeteoDatabase._ODEGDAY);
+			MeteoDatabase.Altitude = 100f;
+			MeteoDatabase.TriggerHeat = 18f;
+			MeteoDatabase.TriggerCool = 24f;
+			for (int i = 1; i <= 9; i++)
+			{
+				MeteoDatabase.Coeff[i] = 1f;
+				MeteoDatabase.Offset[i] = 0f;
+			}
+			Execute(pilote, "drop table if exists " + table);
+			Execute(pilote, "drop table if exists MiniMaxi" + table);
+			return table;
+		}
+
+		public static void Execute(string pilote, string sql)
+		{
+			using (OdbcConnection c = new OdbcConnection(Chaine(pilote)))
+			{
+				c.Open();
+				new OdbcCommand(sql, c).ExecuteNonQuery();
+			}
+		}
+
+		public static List<Dictionary<string, object>> Lignes(string pilote, string sql)
+		{
+			List<Dictionary<string, object>> lignes = new List<Dictionary<string, object>>();
+			using (OdbcConnection c = new OdbcConnection(Chaine(pilote)))
+			{
+				c.Open();
+				using (OdbcDataReader r = new OdbcCommand(sql, c).ExecuteReader())
+				{
+					while (r.Read())
+					{
+						Dictionary<string, object> ligne = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+						for (int i = 0; i < r.FieldCount; i++) ligne[r.GetName(i)] = r.GetValue(i);
+						lignes.Add(ligne);
+					}
+				}
+			}
+			return lignes;
+		}
+
+		// les tables de la base, sur le serveur donné
+		public static List<string> Tables(string pilote)
+		{
+			return Lignes(pilote, "select table_name from information_schema.tables where table_schema = '" + (pilote == MariaDB ? "meteo" : "public") + "'")
+				.Select(l => l.Values.First().ToString().ToLowerInvariant()).ToList();
+		}
+
+		public static double Reel(object valeur)
+		{
+			return Convert.ToDouble(valeur);
+		}
+	}
+
+	internal static class Fichiers
+	{
+		public static string Dossier(string nom)
+		{
+			string dossier = Path.Combine(Path.GetTempPath(), "data2sql-" + nom + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(dossier);
+			return dossier;
+		}
+	}
+}
