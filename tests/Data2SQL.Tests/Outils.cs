@@ -44,11 +44,48 @@ namespace Data2SQL.Tests
 			erreur?.Throw();
 		}
 
-		// un vrai clic de souris (X11) au milieu du contrôle
+		// un vrai clic de souris (X11) au milieu du contrôle, puis les événements qu'il donne
 		public static void Clique(Control controle)
 		{
 			Point p = controle.PointToScreen(new Point(controle.Width / 2, controle.Height / 2));
-			Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+			Process.Start("xdotool", "mousemove 1 1 sleep 0.05 mousemove " + p.X + " " + p.Y + " sleep 0.05 click 1").WaitForExit();
+			for (int i = 0; i < 10; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(30);
+			}
+		}
+
+		public static List<Control> Controles(Control parent)
+		{
+			List<Control> tous = new List<Control>();
+			foreach (Control c in parent.Controls)
+			{
+				tous.Add(c);
+				tous.AddRange(Controles(c));
+			}
+			return tous;
+		}
+
+		// la fenêtre principale au démarrage du programme, avec les réglages de l'utilisateur
+		public static formexe Demarre()
+		{
+			formexe fenetre = My.MyProject.Forms.formexe;
+			fenetre.Show();
+			for (int i = 0; i < 20; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return fenetre;
+		}
+
+		// fin de la fenêtre sans passer par la fermeture (qui termine le processus), pour un nouveau démarrage
+		public static void Arrete()
+		{
+			My.MyProject.Forms.formexe.Dispose();
+			Module1.I_station = Module1.I_fichier = Module1.I_altitude = null;
+			Module1.I_delim = Module1.I_decim = Module1.Running = false;
 		}
 	}
 
@@ -61,9 +98,12 @@ namespace Data2SQL.Tests
 		private readonly string bouton;
 		private readonly Action<Form> dansDialogue;
 
-		public Utilisateur(string bouton = "Yes", Action<Form> dansDialogue = null)
+		private readonly string fichier;
+
+		public Utilisateur(string bouton = "Yes", Action<Form> dansDialogue = null, string fichier = null)
 		{
 			this.bouton = bouton;
+			this.fichier = fichier;
 			this.dansDialogue = dansDialogue;
 			minuterie.Tick += Regarde;
 			minuterie.Start();
@@ -81,11 +121,30 @@ namespace Data2SQL.Tests
 					Messages.Add((string)texte.GetValue(fenetre));
 					Ecran.Clique(fenetre.Controls.Cast<Control>().First(c => c.Text == bouton));
 				}
-				else if (fenetre.Modal && dansDialogue != null)
+				else if (fenetre.Modal)
 				{
 					vus.Add(fenetre);
-					fenetre.BeginInvoke(new Action(() => dansDialogue(fenetre)));
+					fenetre.BeginInvoke(new Action(() => Agit(fenetre)));
 				}
+			}
+		}
+
+		// dans les dialogues de dossier et de fichier, le choix du fichier donné ; dans les autres, l'action donnée
+		private void Agit(Form fenetre)
+		{
+			List<Control> tous = Ecran.Controles(fenetre);
+			if (tous.Any(c => c.GetType().Name == "FolderBrowserTreeView"))
+			{
+				((Button)tous.First(c => c.Text == "OK")).PerformClick();
+			}
+			else if (tous.Any(c => c.GetType().Name == "MWFFileView"))
+			{
+				tous.Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = fichier;
+				((Button)tous.First(c => c.Text == "Open")).PerformClick();
+			}
+			else
+			{
+				dansDialogue?.Invoke(fenetre);
 			}
 		}
 
@@ -168,6 +227,15 @@ namespace Data2SQL.Tests
 		{
 			return Lignes(pilote, "select table_name from information_schema.tables where table_schema = '" + (pilote == MariaDB ? "meteo" : "public") + "'")
 				.Select(l => l.Values.First().ToString().ToLowerInvariant()).ToList();
+		}
+
+		// un utilisateur sans réglages, sauf l'accès à la base tel que ParamDB l'enregistre
+		public static void EcritParametres(string pilote, string table)
+		{
+			Prepare(pilote, table);
+			foreach (string reglages in new[] { Module1.METEO_INI, Module1.METEO_STATION, Module1.METEO_COEFF })
+				File.Delete(reglages.Replace('\\', '/'));
+			File.WriteAllLines(Module1.METEO_DB.Replace('\\', '/'), new[] { Module1.I_VERSION, "127.0.0.1", MeteoDatabase.I_port, pilote, "meteo", "meteo", "meteo", table, "False", "" });
 		}
 
 		public static double Reel(object valeur)

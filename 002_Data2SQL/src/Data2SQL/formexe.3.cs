@@ -138,9 +138,13 @@ namespace Data2SQL
 			I_WSxx50 = ((CheckBox)sender).Checked;
 		}
 
-		private void Decim_Delim_CheckedChanged(object sender, EventArgs e)
+		private void Decim_CheckedChanged(object sender, EventArgs e)
 		{
 			Module1.I_decim = Decim2.Checked;
+		}
+
+		private void Delim_CheckedChanged(object sender, EventArgs e)
+		{
 			Module1.I_delim = Delim2.Checked;
 		}
 	}

@@ -181,13 +181,13 @@ namespace Data2SQL
 			this.Decim1 = Place(Decim, new RadioButton(), 10, 17, 120, "point (.)");
 			this.Decim1.Checked = true;
 			this.Decim2 = Place(Decim, new RadioButton(), 140, 17, 120, "virgule (,)");
-			this.Decim2.CheckedChanged += Decim_Delim_CheckedChanged;
+			this.Decim2.CheckedChanged += Decim_CheckedChanged;
 			this.GroupBox26 = Place(GroupCumulus, new GroupBox(), 290, 140, 270, "Séparateur");
 			this.GroupBox26.Height = 45;
 			this.Delim1 = Place(GroupBox26, new RadioButton(), 10, 17, 120, "point-virgule (;)");
 			this.Delim1.Checked = true;
 			this.Delim2 = Place(GroupBox26, new RadioButton(), 140, 17, 120, "virgule (,)");
-			this.Delim2.CheckedChanged += Decim_Delim_CheckedChanged;
+			this.Delim2.CheckedChanged += Delim_CheckedChanged;
 
 			this.Attention = Place(this, new Label(), 10, 415, 580, "Attention : la base contient des enregistrements plus récents que le fichier");
 			this.Attention.Visible = false;
