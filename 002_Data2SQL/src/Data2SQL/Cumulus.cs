@@ -85,6 +85,7 @@ namespace Data2SQL
                             if (e0.CompareTo("NaN") == 0)
                                 e0 = "0";
 
+                            a[i] = e0;
                             if(!Module1.I_decim)
                                 a[i] = e0.Replace(".", ",");
                             num++;

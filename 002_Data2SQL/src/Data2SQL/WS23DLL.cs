@@ -58,7 +58,7 @@ namespace ws23DLL
 					GCHandle gchandle = GCHandle.Alloc(octets, GCHandleType.Pinned);
 					WS36DLL.HRec hRec = (WS36DLL.HRec)Marshal.PtrToStructure(gchandle.AddrOfPinnedObject(), typeof(WS36DLL.HRec));
 					gchandle.Free();
-					WS23LastFichTstamp = WS36DLL.Calc_decal_horaire(hRec.Data);
+					WS23LastFichTstamp = WS36DLL.Calc_decal_horaire(DateTime.FromOADate(hRec.Data));
 					WS23LastFichRecTZ = Conversions.ToULong(MeteoDatabase.TimestampToLocalDateString(ref WS23LastFichTstamp));
 				}
 			}

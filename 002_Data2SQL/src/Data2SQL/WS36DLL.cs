@@ -14,7 +14,7 @@ namespace Data2SQL
 		[StructLayout(LayoutKind.Sequential)]
 		public struct HRec
 		{
-			public DateTime Data;
+			public double Data; // date OLE, que Mono ne convertit pas en DateTime
 			public float PAbs;
 			public float PRel;
 			public float Vent;
@@ -257,7 +257,7 @@ namespace Data2SQL
 
 						hRec = structure == null ? default(HRec) : (HRec)structure;
 						MeteoDatabase._DATARECORD dataRecord = default(MeteoDatabase._DATARECORD);
-						var data = hRec.Data;
+						var data = DateTime.FromOADate(hRec.Data);
 						dataRecord.packedTime = Calc_decal_horaire(data);
 						if (Data2SQL.My.MyProject.Forms.formexe.WS3650.Checked)
 						{
