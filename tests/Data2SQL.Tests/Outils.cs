@@ -89,7 +89,8 @@ namespace Data2SQL.Tests
 		}
 	}
 
-	// L'utilisateur : répond à chaque boîte de message par un clic sur le bouton donné, et agit dans les autres dialogues.
+	// L'utilisateur : répond à chaque boîte de message par un clic sur le bouton donné (ou OK quand il n'y est pas),
+	// et agit dans les autres dialogues.
 	internal sealed class Utilisateur : IDisposable
 	{
 		public readonly List<string> Messages = new List<string>();
@@ -119,7 +120,7 @@ namespace Data2SQL.Tests
 				{
 					vus.Add(fenetre);
 					Messages.Add((string)texte.GetValue(fenetre));
-					Ecran.Clique(fenetre.Controls.Cast<Control>().First(c => c.Text == bouton));
+					Ecran.Clique(fenetre.Controls.Cast<Control>().OrderBy(c => c.Text == bouton ? 0 : 1).First(c => c.Text == bouton || c.Text == "OK"));
 				}
 				else if (fenetre.Modal)
 				{
