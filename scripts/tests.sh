@@ -7,7 +7,7 @@ cd "$(dirname "$0")/.."
 dotnet build Data2SQL.slnx -nologo -v q || exit 1
 runner=$(ls "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :97 -screen 0 1024x768x24 >/dev/null 2>&1 &
+  Xvfb :97 -screen 0 1280x4000x24 >/dev/null 2>&1 &
   xvfb=$!
   export DISPLAY=:97
   sleep 2
