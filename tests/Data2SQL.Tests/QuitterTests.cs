@@ -22,18 +22,19 @@ namespace Data2SQL.Tests
 		// position à l'écran de la fenêtre dont le titre répond au motif, dès qu'elle est prête
 		private static Point Fenetre(string motif)
 		{
-			ProcessStartInfo info = new ProcessStartInfo("timeout", "30 xdotool search --sync --name \"" + motif + "\" getwindowgeometry --shell") { UseShellExecute = false, RedirectStandardOutput = true };
+			ProcessStartInfo info = new ProcessStartInfo("timeout", "30 xdotool search --sync --onlyvisible --name \"" + motif + "\" getwindowgeometry --shell") { UseShellExecute = false, RedirectStandardOutput = true };
 			Process xdotool = Process.Start(info);
 			string geometrie = xdotool.StandardOutput.ReadToEnd();
 			xdotool.WaitForExit();
 			System.Threading.Thread.Sleep(1500);
-			return new Point(int.Parse(Regex.Match(geometrie, @"X=(\d+)").Groups[1].Value), int.Parse(Regex.Match(geometrie, @"Y=(\d+)").Groups[1].Value));
+			return new Point(int.Parse(Regex.Matches(geometrie, @"X=(\d+)").Cast<Match>().Last().Groups[1].Value), int.Parse(Regex.Matches(geometrie, @"Y=(\d+)").Cast<Match>().Last().Groups[1].Value));
 		}
 
 		private static Point Decalage(Form fenetre, Control parent, Rectangle zone)
 		{
 			Point p = parent.PointToScreen(new Point(zone.X + zone.Width / 2, zone.Y + zone.Height / 2));
-			return new Point(p.X - fenetre.Location.X, p.Y - fenetre.Location.Y);
+			Point origine = fenetre.PointToScreen(Point.Empty);
+			return new Point(p.X - origine.X, p.Y - origine.Y);
 		}
 
 		private static void Clic(Point fenetre, Point decalage, string ensuite = "")
