@@ -52,8 +52,7 @@ namespace Data2SQL.Tests
 				formexe fenetre = Ecran.Demarre();
 				Ecran.Clique(fenetre.Xnet);
 				fenetre.Altitude.Text = "100";
-				fenetre.FolderBrowserDialog1.SelectedPath = Path.GetDirectoryName(fichier);
-				using (new Utilisateur(fichier: fichier)) Ecran.Clique(fenetre.XnetSelFich);
+				Ecran.ChoisitFichier(fenetre, fenetre.XnetSelFich, fichier);
 				Timer ajout = new Timer { Interval = 500 };
 				ajout.Tick += (s, e) =>
 				{
@@ -92,8 +91,7 @@ namespace Data2SQL.Tests
 				Ecran.Clique(fenetre.EW);
 				fenetre.Altitude.Text = "100";
 				fenetre.AutomatiqueToolStripMenuItem.PerformClick();
-				fenetre.FolderBrowserDialog1.SelectedPath = Path.GetDirectoryName(fichier);
-				using (new Utilisateur(fichier: fichier)) Ecran.Clique(fenetre.EWSelFich);
+				Ecran.ChoisitFichier(fenetre, fenetre.EWSelFich, fichier);
 				Ecran.Arrete();
 
 				using (new Utilisateur("Yes"))

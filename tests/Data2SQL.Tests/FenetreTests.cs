@@ -52,11 +52,7 @@ namespace Data2SQL.Tests
 				fenetre.Cooling.Value = 26;
 				Ecran.Clique(fenetre.Decim2);
 				Ecran.Clique(fenetre.Delim2);
-				fenetre.FolderBrowserDialog1.SelectedPath = Path.GetDirectoryName(fichier);
-				using (new Utilisateur(fichier: fichier))
-				{
-					Ecran.Clique(fenetre.CumulusSelFich);
-				}
+				Ecran.ChoisitFichier(fenetre, fenetre.CumulusSelFich, fichier);
 				Assert.Equal(fichier, fenetre.CumulusNomFich.Text);
 				Assert.Equal(File.GetLastWriteTime(fichier).ToString("yyyy MM dd HH:mm"), fenetre.CumulusDateFich.Text);
 				Ecran.Arrete();

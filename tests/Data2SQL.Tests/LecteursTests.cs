@@ -66,8 +66,7 @@ namespace Data2SQL.Tests
 				EcritHistory(fichier, (new DateTime(2024, 3, 16, 10, 0, 0), 100f), (derniere, 101.5f));
 				formexe fenetre = Ecran.Demarre();
 				Ecran.Clique(fenetre.WS2300);
-				fenetre.FolderBrowserDialog1.SelectedPath = Path.GetDirectoryName(fichier);
-				using (new Utilisateur(fichier: fichier)) Ecran.Clique(fenetre.WS2SelFich);
+				Ecran.ChoisitFichier(fenetre, fenetre.WS2SelFich, fichier);
 				ulong attendu = WS36DLL.Calc_decal_horaire(derniere);
 				Assert.Equal(attendu.ToString(), fenetre.WS2LastFichTstamp.Text);
 				Assert.Equal(MeteoDatabase.TimestampToLocalDateString(ref attendu), fenetre.WS2LastFichRecTZ.Text);
@@ -106,8 +105,7 @@ namespace Data2SQL.Tests
 				});
 				formexe fenetre = Ecran.Demarre();
 				Ecran.Clique(fenetre.VWS);
-				fenetre.FolderBrowserDialog1.SelectedPath = Path.GetDirectoryName(fichier);
-				using (new Utilisateur(fichier: fichier)) Ecran.Clique(fenetre.VWSSelFich);
+				Ecran.ChoisitFichier(fenetre, fenetre.VWSSelFich, fichier);
 				Assert.Equal(File.GetLastWriteTime(fichier).ToString("yyyy MM dd HH:mm"), fenetre.VWSDateFich.Text);
 
 				VWSDLL.VWSDll.running = true;

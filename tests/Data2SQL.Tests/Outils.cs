@@ -56,6 +56,13 @@ namespace Data2SQL.Tests
 			}
 		}
 
+		// le bouton « ... » d'un panneau : l'utilisateur choisit le dossier, puis le fichier
+		public static void ChoisitFichier(formexe fenetre, Button bouton, string fichier)
+		{
+			fenetre.FolderBrowserDialog1.SelectedPath = Path.GetDirectoryName(fichier);
+			using (new Utilisateur(fichier: fichier)) Clique(bouton);
+		}
+
 		public static List<Control> Controles(Control parent)
 		{
 			List<Control> tous = new List<Control>();
