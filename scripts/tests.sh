@@ -13,7 +13,7 @@ if [ -z "${DISPLAY:-}" ]; then
   sleep 2
 fi
 export LANG=fr_FR.UTF-8 MONO_IOMAP=all TZ=Europe/Paris HOME=$(mktemp -d)
-mono --debug "$runner" tests/Data2SQL.Tests/bin/Debug/Data2SQL.Tests.dll -noshadow "$@" 2>&1 | grep -v -E "Gtk-WARNING|fallback 'C' locale|^\s*$|X locale modifiers" | tee "$HOME/resultat.txt"
+mono --debug "$runner" tests/Data2SQL.Tests/bin/Debug/Data2SQL.Tests.dll -noshadow "$@" 2>&1 | grep -v -E "Gtk-WARNING|fallback 'C' locale|^[0-9 ]*$|X locale modifiers|CREATE table" | tee "$HOME/resultat.txt"
 rc=${PIPESTATUS[0]}
 [ -n "${xvfb:-}" ] && kill "$xvfb"
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$HOME/resultat.txt" | {

@@ -91,6 +91,7 @@ namespace Data2SQL.Tests
 		public static void Arrete()
 		{
 			My.MyProject.Forms.formexe.Dispose();
+			Application.DoEvents();
 			Module1.I_station = Module1.I_fichier = Module1.I_altitude = null;
 			Module1.I_delim = Module1.I_decim = Module1.Running = false;
 		}
@@ -177,6 +178,7 @@ namespace Data2SQL.Tests
 		public static string Prepare(string pilote, string table)
 		{
 			MeteoDatabase.DéConnexion_DB();
+			MeteoDatabase.Connection = new OdbcConnection();
 			MeteoDatabase.I_type_acces = false;
 			MeteoDatabase.I_drv = pilote;
 			MeteoDatabase.I_host = "127.0.0.1";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -19,15 +20,35 @@ namespace Data2SQL.Tests
 			return Process.Start(info);
 		}
 
-		// position à l'écran de la fenêtre dont le titre répond au motif, dès qu'elle est prête
-		private static Point Fenetre(string motif)
+		// les fenêtres visibles dont le titre répond au motif, et leur position à l'écran
+		private static Dictionary<string, Point> Fenetres(string motif)
 		{
-			ProcessStartInfo info = new ProcessStartInfo("timeout", "30 xdotool search --sync --onlyvisible --name \"" + motif + "\" getwindowgeometry --shell") { UseShellExecute = false, RedirectStandardOutput = true };
+			ProcessStartInfo info = new ProcessStartInfo("xdotool", "search --onlyvisible --name \"" + motif + "\" getwindowgeometry --shell %@") { UseShellExecute = false, RedirectStandardOutput = true };
 			Process xdotool = Process.Start(info);
 			string geometrie = xdotool.StandardOutput.ReadToEnd();
 			xdotool.WaitForExit();
-			System.Threading.Thread.Sleep(1500);
-			return new Point(int.Parse(Regex.Matches(geometrie, @"X=(\d+)").Cast<Match>().Last().Groups[1].Value), int.Parse(Regex.Matches(geometrie, @"Y=(\d+)").Cast<Match>().Last().Groups[1].Value));
+			return Regex.Matches(geometrie, @"WINDOW=(\d+)\s+X=(\d+)\s+Y=(\d+)").Cast<Match>()
+				.ToDictionary(m => m.Groups[1].Value, m => new Point(int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value)));
+		}
+
+		// lance le programme et attend sa fenêtre (une fenêtre de ce titre qui n'était pas là avant)
+		private static Process Lance(string home, string motif, out Point fenetre)
+		{
+			Dictionary<string, Point> avant = Fenetres(motif);
+			Process programme = Lance(home);
+			for (int i = 0; i < 300; i++)
+			{
+				var nouvelles = Fenetres(motif).Where(f => !avant.ContainsKey(f.Key)).ToList();
+				if (nouvelles.Count > 0)
+				{
+					System.Threading.Thread.Sleep(1500);
+					fenetre = nouvelles[0].Value;
+					return programme;
+				}
+				System.Threading.Thread.Sleep(100);
+			}
+			programme.Kill();
+			throw new TimeoutException("pas de fenêtre " + motif);
 		}
 
 		private static Point Decalage(Form fenetre, Control parent, Rectangle zone)
@@ -66,9 +87,8 @@ namespace Data2SQL.Tests
 				Ecran.Arrete();
 			});
 			string home = Environment.GetEnvironmentVariable("HOME");
-			using (Process programme = Lance(home))
+			using (Process programme = Lance(home, "^Data2SQL$", out Point position))
 			{
-				Point position = Fenetre("^Data2SQL$");
 				Clic(position, altitude, "type 321");
 				Clic(position, chargement);
 				Clic(position, quitte);
@@ -91,9 +111,9 @@ namespace Data2SQL.Tests
 				}
 			});
 			string home = Fichiers.Dossier("premier");
-			using (Process programme = Lance(home))
+			using (Process programme = Lance(home, "la base de donn", out Point position))
 			{
-				Clic(Fenetre("la base de donn"), quitte);
+				Clic(position, quitte);
 				Termine(programme);
 			}
 			Assert.False(File.Exists(Path.Combine(home, "Data2SQL_DB.INI")));
